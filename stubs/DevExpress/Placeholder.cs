@@ -1,0 +1,4 @@
+// Stand-in for the DevExpress WinForms suite: only the types and members ManuManage uses.
+namespace DevExpress
+{
+}

@@ -1,0 +1,4 @@
+// Stand-in for the LfsDevComponents drawing controls.
+namespace LfsDevComponents
+{
+}
