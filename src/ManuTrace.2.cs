@@ -106,8 +106,9 @@ namespace ManuManage
                         wsNos += "," + paramName;
                         wsParams.Add(new SqlParameter(paramName, wsno));
                     }
-                    // Assumes at least one sheet was selected. This drops the leading comma, so
+                    // With no sheet selected the list stays as it is; otherwise this drops the leading comma, so
                     // ",@WsNo0,@WsNo1" becomes "@WsNo0,@WsNo1" for the IN list.
+                    if (wsNos.Length == 0) return;
                     wsNos = wsNos.Substring(1);
                     sqlWorksheet = string.Format("SELECT ws.WsNo,co.OrderDate,co.ClientNo,RTRIM(ws.ProductNo) ProductNo,RTRIM(ws.ProductName) ProductName,ws.IsReport,ws.Duedate,ws.Qty,ws.Theta,ws.Phi,ws.Width,ws.Height,ws.Length,ws.OtherAngle,ws.OtherSize,ws.Status,CASE WHEN EXISTS(SELECT SfNo FROM SheetFavorite WHERE SfClass=1 AND UID={0} AND SfNo=ws.WsNo) THEN 1 ELSE 0 END IsFav,0 IsDelay FROM ClientOrder co, Worksheet ws WHERE co.OrderNo=ws.OrderNo AND co.IsAudit=1 AND ws.WsNo IN ({1}) ORDER BY ws.Duedate", PMModules.Censor.UserId, wsNos);
                 }

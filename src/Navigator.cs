@@ -575,7 +575,7 @@ namespace ManuManage
             this.btnCraftCard.Properties.MouseLeave += new System.EventHandler(this.ButtonEdit_Properties_MouseLeave);
             this.btnCraftCard.Size = new System.Drawing.Size(92, 64);
             this.btnCraftCard.TabIndex = 13;
-            this.btnCraftCard.Tag = "1010";
+            this.btnCraftCard.Tag = "1014";
             // btnWorkstage
             this.btnWorkstage.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnWorkstage.EditValue = "Workstage";
@@ -1310,7 +1310,7 @@ namespace ManuManage
 
             //事件处理
             if (_itemClick != null)
-                _itemClick(sender, btnCtrl.Name.Replace("btn", ""), (Module.Default.ModuleIdEnum)Convert.ToInt32(btnCtrl.Tag));
+                _itemClick(sender, btnCtrl.Name.Replace("btn", ""), (ModuleIdEnum)Convert.ToInt32(btnCtrl.Tag));
         }
 
         #endregion
@@ -1354,11 +1354,11 @@ namespace ManuManage
             {
                 case "bbiManuSend":
                     if (_itemClick != null)                       
-                        _itemClick(sender, "ManuDisplace", Module.Default.ModuleIdEnum.ManuDisplace);
+                        _itemClick(sender, "ManuDisplace", ModuleIdEnum.ManuDisplace);
                     break;
                 case "bbiManuIncept":
                     if (_itemClick != null)
-                        _itemClick(sender, "ManuIncept", Module.Default.ModuleIdEnum.ManuIncept);
+                        _itemClick(sender, "ManuIncept", ModuleIdEnum.ManuIncept);
                     break;
             }
         }

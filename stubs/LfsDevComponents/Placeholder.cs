@@ -1,4 +1,0 @@
-// Stand-in for the LfsDevComponents drawing controls.
-namespace LfsDevComponents
-{
-}
