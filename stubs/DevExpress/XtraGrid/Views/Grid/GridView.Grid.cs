@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private BaseEdit editor;
         private GridColumn editorColumn, focusedColumn;
         private int editorHandle;
-        private bool layoutDirty = true, syncing;
+        private bool layoutDirty = true, layoutScheduled, syncing;
         private RepositoryItem textItem, dateItem;
 
         public event CancelEventHandler ShowingEditor;
@@ -60,6 +60,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowEditor()
         {
             this.EnsureRows();
+            if (this.layoutDirty) this.SyncGrid();
             GridColumn c = this.FocusedColumn;
             if (this.editor != null || c == null || !this.CanEdit(c)) return;
             CancelEventArgs ce = new CancelEventArgs();
@@ -141,10 +142,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             else ed.Dispose();
         }
 
+        /// <summary>The columns are laid out again once the current changes are done (or when the grid is shown).</summary>
         internal void OnColumnsChanged()
         {
             this.layoutDirty = true;
-            this.SyncGrid();
+            if (this.layoutScheduled || !this.grid.IsHandleCreated) return;
+            this.layoutScheduled = true;
+            this.grid.BeginInvoke(new MethodInvoker(delegate
+            {
+                this.layoutScheduled = false;
+                this.SyncGrid();
+            }));
         }
 
         private void CreateGrid()
@@ -179,6 +187,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (e.Button == MouseButtons.Right && e.RowIndex >= 0) this.FocusRow(this.HandleAt(e.RowIndex));
             };
+            g.HandleCreated += delegate { this.SyncGrid(); };
             g.KeyDown += this.OnGridKeyDown;
             g.KeyPress += this.OnGridKeyPress;
             g.Scroll += delegate
