@@ -32,9 +32,9 @@ namespace DevExpress.XtraEditors
             ComboBox list = new ComboBox();
             list.DropDownStyle = ComboBoxStyle.DropDownList;
             list.DropDown += delegate { this.Refill(); };
-            list.SelectionChangeCommitted += delegate
+            list.SelectedIndexChanged += delegate
             {
-                if (list.SelectedIndex >= 0 && list.SelectedIndex < this.choices.Count) this.SetEditValueFromInner(this.choices[list.SelectedIndex].Key);
+                if (!this.filling && list.SelectedIndex >= 0 && list.SelectedIndex < this.choices.Count) this.SetEditValueFromInner(this.choices[list.SelectedIndex].Key);
             };
             list.TextChanged += delegate
             {

@@ -75,6 +75,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
             BaseEdit ed = (c.ColumnEdit ?? this.DefaultEditor(c)).CreateEditor();
+            RepositoryItemTextEdit text = ed.Properties as RepositoryItemTextEdit;
+            DataColumn dc = this.Table.Columns[c.FieldName];
+            if (text != null && text.MaxLength == 0 && dc.DataType == typeof(string) && dc.MaxLength > 0) text.MaxLength = dc.MaxLength;
             ed.EditValue = value is DBNull ? null : value;
             int row = this.display.IndexOf(this.focused), col = this.ColumnIndex(c);
             if (row >= 0 && col >= 0 && row < this.grid.RowCount) ed.Bounds = this.grid.GetCellDisplayRectangle(col, row, false);
@@ -124,6 +127,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void CloseEditor()
         {
+            // Leaving the editor first lets it take what was typed (a date is read then); its Leave closes it.
+            BaseEdit ed = this.editor;
+            if (ed != null && ed.ContainsFocus) this.grid.Focus();
+            if (this.editor != ed) return;
             this.PostEditor();
             this.HideEditor();
         }
