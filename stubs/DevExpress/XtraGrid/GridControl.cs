@@ -82,8 +82,17 @@ namespace DevExpress.XtraGrid
         {
             DataSet ds = this.dataSource as DataSet;
             if (ds == null) return this.dataSource;
+            if (!ds.IsInitialized)
+            {
+                // A designer's DataSet adds its tables at its own EndInit: bind once it has them.
+                ds.Initialized -= this.DataSetInitialized;
+                ds.Initialized += this.DataSetInitialized;
+                return null;
+            }
             return this.dataMember.Length > 0 && ds.Tables.Contains(this.dataMember) ? ds.Tables[this.dataMember] : null;
         }
+
+        private void DataSetInitialized(object sender, System.EventArgs e) { this.Bind(); }
 
         private void Bind()
         {

@@ -433,6 +433,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             this.CloseEditor();
             DataRowView r = this.EditedRow();
             if (r == null) return true;
+            object[] values = r.Row.ItemArray;
             try
             {
                 r.EndEdit();
@@ -441,6 +442,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             catch (Exception ex)
             {
+                // A failed edit of a stored row is dropped by the DataRow: open it again so the values can be corrected.
+                if (!r.IsNew && !r.IsEdit)
+                {
+                    r.BeginEdit();
+                    for (int i = 0; i < values.Length; i++) if (!object.Equals(r[i], values[i])) r[i] = values[i];
+                }
                 return this.OnRowError(r, ex);
             }
         }
