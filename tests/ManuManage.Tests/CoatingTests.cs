@@ -1,12 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -22,22 +21,12 @@ INSERT ManuPlan (PpNo,WsNo,BatchNum,PlanQty,MatQty,PcDate,Status,PlanPqty,PlanBq
 INSERT BreakPlate (PpNo,PlateNo,IsMaster,Qty) VALUES ('CT-P1','CT-B1',1,5),('CT-P1','CT-B2',0,5)
 INSERT CoatingTask (DeviceCode,PlateNo,Side,SideNote,PpNo,StartDate,EndDate,Note,LabelId) VALUES ('CT1','CT-B1','S3','','CT-P1',GETDATE(),GETDATE(),'',4)";
 
-        private static bool seeded;
         private readonly string conn;
 
         public CoatingTests(SqlServerFixture fixture)
         {
             this.conn = fixture.ConnectionString;
-            PMModules.DbConnectionString = this.conn;
-            UserCensor censor = new UserCensor();
-            censor.Login("admin", "admin");
-            PMModules.Censor = censor;
-            if (!seeded)
-            {
-                PMModules.Initialize();
-                SqlHelper.ExecuteNonQuery(this.conn, CommandType.Text, Seed, null);
-                seeded = true;
-            }
+            fixture.SignIn(() => Exec(this.conn, Seed));
         }
 
         [Fact]
@@ -131,8 +120,7 @@ INSERT CoatingTask (DeviceCode,PlateNo,Side,SideNote,PpNo,StartDate,EndDate,Note
 
         private DataRow Task(string plate, string side)
         {
-            return SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, "SELECT * FROM CoatingTask WHERE PlateNo=@P AND Side=@S",
-                new[] { new System.Data.SqlClient.SqlParameter("@P", plate), new System.Data.SqlClient.SqlParameter("@S", side) }).Rows.Cast<DataRow>().SingleOrDefault();
+            return Query(this.conn, "SELECT * FROM CoatingTask WHERE PlateNo=@p0 AND Side=@p1", plate, side).Rows.Cast<DataRow>().SingleOrDefault();
         }
 
         private static CoatingDispatch Open()
@@ -164,49 +152,6 @@ INSERT CoatingTask (DeviceCode,PlateNo,Side,SideNote,PpNo,StartDate,EndDate,Note
         {
             Get<TextEdit>(ed, "txtPlateNo").Text = plate;
             Call(ed, "txtPlateNo_Leave");
-        }
-
-        private static T Get<T>(Form form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Call(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        // The texts of the message boxes shown (and closed) while action runs.
-        private static List<string> Messages(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Close();
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        // Runs answer on the dialog of type T as soon as it shows.
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Dispose();
-                answer(dialog);
-            };
-            timer.Start();
         }
     }
 }

@@ -1,12 +1,11 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -27,22 +26,12 @@ INSERT BreakPlate (PpNo,PlateNo,Qty) VALUES ('DP-P1','DP-B1',5),('DP-P1','DP-B2'
 INSERT ManuDisplace_m (MdNo,SWcCode,SendDate,Operator) VALUES ('DP-X1','DP1',GETDATE(),1),('DP-X2','DP1',GETDATE(),1)
 INSERT ManuDisplace_d (MdNo,IWcCode,PpNo,PlateNo,SendQty,IsComp) VALUES ('DP-X1','DP2','DP-PX','DP-BX1',5,1),('DP-X2','DP2','DP-PX','DP-BX2',5,1)";
 
-        private static bool seeded;
         private readonly string conn;
 
         public ManuDisplaceTests(SqlServerFixture fixture)
         {
             this.conn = fixture.ConnectionString;
-            PMModules.DbConnectionString = this.conn;
-            if (!seeded)
-            {
-                PMModules.Initialize();
-                SqlHelper.ExecuteNonQuery(this.conn, CommandType.Text, Seed, null);
-                seeded = true;
-            }
-            UserCensor censor = new UserCensor();
-            censor.Login("admin", "admin");
-            PMModules.Censor = censor;
+            fixture.SignIn(() => Exec(this.conn, Seed));
         }
 
         [Fact]
@@ -53,12 +42,12 @@ INSERT ManuDisplace_d (MdNo,IWcCode,PpNo,PlateNo,SendQty,IsComp) VALUES ('DP-X1'
                 Tick(form, "gvManuDisplace", "DP-B1");
                 Tick(form, "gvManuDisplace", "DP-B2");
                 Assert.Equal("提示", Expect(() => Click(form, "lbiMoveOut")));
-                DataTable sent = this.Query("SELECT m.MdNo,m.SWcCode,d.IWcCode,d.IsComp FROM ManuDisplace_m m JOIN ManuDisplace_d d ON m.MdNo=d.MdNo WHERE d.PpNo='DP-P1' ORDER BY m.MdNo");
+                DataTable sent = Query(this.conn, "SELECT m.MdNo,m.SWcCode,d.IWcCode,d.IsComp FROM ManuDisplace_m m JOIN ManuDisplace_d d ON m.MdNo=d.MdNo WHERE d.PpNo='DP-P1' ORDER BY m.MdNo");
                 string prefix = "MD-" + DateTime.Now.ToString("yyyyMMdd") + "-";
                 int first = int.Parse(((string)sent.Rows[0]["MdNo"]).Replace(prefix, ""));
                 Assert.Equal(new[] { prefix + first.ToString("000"), prefix + (first + 1).ToString("000") }, sent.Rows.Cast<DataRow>().Select(r => r["MdNo"]));
                 Assert.All(sent.Rows.Cast<DataRow>(), r => Assert.Equal("DPP|DP1|True", r["SWcCode"] + "|" + r["IWcCode"] + "|" + r["IsComp"]));
-                Assert.Equal(2, this.Query("SELECT Status FROM ManuPlan WHERE PpNo='DP-P1'").Rows[0][0]);
+                Assert.Equal(2, Query(this.conn, "SELECT Status FROM ManuPlan WHERE PpNo='DP-P1'").Rows[0][0]);
                 Assert.Empty(Get<DataTable>(form, "dtManuDisplace").Select("PpNo='DP-P1'"));
             }
         }
@@ -72,8 +61,8 @@ INSERT ManuDisplace_d (MdNo,IWcCode,PpNo,PlateNo,SendQty,IsComp) VALUES ('DP-X1'
                 Tick(form, "gvManuDisplace", "DP-B3");
                 Assert.Null(Expect(() => Click(form, "lbiMoveOut")));
                 Assert.Equal(" [接收工作中心] 不能为空", Get<DataTable>(form, "dtManuDisplace").Select("PlateNo='DP-B3'")[0].RowError);
-                Assert.Equal(0, this.Query("SELECT MgId FROM ManuDisplace_d WHERE PpNo='DP-P2'").Rows.Count);
-                Assert.Equal(1, this.Query("SELECT Status FROM ManuPlan WHERE PpNo='DP-P2'").Rows[0][0]);
+                Assert.Equal(0, Query(this.conn, "SELECT MgId FROM ManuDisplace_d WHERE PpNo='DP-P2'").Rows.Count);
+                Assert.Equal(1, Query(this.conn, "SELECT Status FROM ManuPlan WHERE PpNo='DP-P2'").Rows[0][0]);
             }
         }
 
@@ -83,7 +72,7 @@ INSERT ManuDisplace_d (MdNo,IWcCode,PpNo,PlateNo,SendQty,IsComp) VALUES ('DP-X1'
             using (ManuDisplace form = Open())
             {
                 Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage2");
-                SqlHelper.ExecuteNonQuery(this.conn, CommandType.Text, "UPDATE ManuDisplace_d SET IsConfirm=1 WHERE MdNo='DP-X2'", null);
+                Exec(this.conn, "UPDATE ManuDisplace_d SET IsConfirm=1 WHERE MdNo='DP-X2'");
                 Tick(form, "gvManuRelinquish", "DP-BX2");
                 Assert.Null(Expect(() => Click(form, "lbiUndo")));
                 Assert.Equal(" 此盘在撤回前，已被其他用户接收。", Get<DataTable>(form, "dtManuRelinquish").Select("MdNo='DP-X2'")[0].RowError);
@@ -91,8 +80,8 @@ INSERT ManuDisplace_d (MdNo,IWcCode,PpNo,PlateNo,SendQty,IsComp) VALUES ('DP-X1'
                 Tick(form, "gvManuRelinquish", "DP-BX2");
                 Tick(form, "gvManuRelinquish", "DP-BX1");
                 Assert.Equal("提示", Expect(() => Click(form, "lbiUndo")));
-                Assert.Equal(new object[] { "DP-X2" }, this.Query("SELECT MdNo FROM ManuDisplace_m WHERE MdNo LIKE 'DP-X%'").Rows.Cast<DataRow>().Select(r => r[0]));
-                Assert.Equal(1, this.Query("SELECT MgId FROM ManuDisplace_d WHERE MdNo LIKE 'DP-X%'").Rows.Count);
+                Assert.Equal(new object[] { "DP-X2" }, Query(this.conn, "SELECT MdNo FROM ManuDisplace_m WHERE MdNo LIKE 'DP-X%'").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(1, Query(this.conn, "SELECT MgId FROM ManuDisplace_d WHERE MdNo LIKE 'DP-X%'").Rows.Count);
             }
         }
 
@@ -110,11 +99,6 @@ INSERT ManuDisplace_d (MdNo,IWcCode,PpNo,PlateNo,SendQty,IsComp) VALUES ('DP-X1'
             }
         }
 
-        private DataTable Query(string sql)
-        {
-            return SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, sql, null);
-        }
-
         private static ManuDisplace Open()
         {
             ManuDisplace form = new ManuDisplace();
@@ -127,41 +111,9 @@ INSERT ManuDisplace_d (MdNo,IWcCode,PpNo,PlateNo,SendQty,IsComp) VALUES ('DP-X1'
         private static void Tick(ManuDisplace form, string view, string plateNo)
         {
             GridView gv = Get<GridView>(form, view);
-            gv.FocusedRowHandle = Enumerable.Range(0, gv.RowCount).First(h => (string)gv.GetRowCellValue(h, "PlateNo") == plateNo);
+            Focus(gv, "PlateNo", plateNo);
             gv.FocusedColumn = gv.Columns["IsSel"];
             gv.ShowEditor();
-        }
-
-        private static T Get<T>(Form form, string field)
-        {
-            return (T)typeof(ManuDisplace).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Click(ManuDisplace form, string item)
-        {
-            typeof(ManuDisplace).GetMethod("barManager1_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { null, new ItemClickEventArgs(Get<BarItem>(form, item), null) });
-            Application.DoEvents();
-        }
-
-        // Runs action, closing the message box it shows; returns the box's caption (null when none showed).
-        private static string Expect(Action action)
-        {
-            string caption = null;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
-                    if (box == null) return;
-                    timer.Stop();
-                    caption = box.Text;
-                    box.Close();
-                };
-                timer.Start();
-                action();
-            }
-            return caption;
         }
     }
 }

@@ -3,9 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -23,22 +23,12 @@ INSERT ManuPlan (PpNo,WsNo,BatchNum,PlanQty,MatQty,PcDate,Status,PlanPqty,PlanBq
 INSERT WorkCentre (WcCode,WcName) VALUES ('MP1','切割'),('MP2','研磨')
 INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W3',1,'MP1','',4,2),('MP-W3',2,'MP2','',6,3)";
 
-        private static bool seeded;
         private readonly string conn;
 
         public ManuPlanTests(SqlServerFixture fixture)
         {
             this.conn = fixture.ConnectionString;
-            PMModules.DbConnectionString = this.conn;
-            UserCensor censor = new UserCensor();
-            censor.Login("admin", "admin");
-            PMModules.Censor = censor;
-            if (!seeded)
-            {
-                PMModules.Initialize();
-                SqlHelper.ExecuteNonQuery(this.conn, CommandType.Text, Seed, null);
-                seeded = true;
-            }
+            fixture.SignIn(() => Exec(this.conn, Seed));
         }
 
         [Fact]
@@ -86,12 +76,11 @@ INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W
             Click(form, "lbiAppend");
             // Another user takes the number this window gives next.
             string taken = Get<string>(form, "SheetPrefix") + Get<int>(form, "SheetSn").ToString("000");
-            SqlHelper.ExecuteNonQuery(this.conn, CommandType.Text, "INSERT ManuPlan (PpNo,WsNo,BatchNum,PlanQty,MatQty,PcDate,PlanPqty,PlanBqty) VALUES (@PpNo,'MP-W3',9,1,1,GETDATE(),1,1)",
-                new[] { new System.Data.SqlClient.SqlParameter("@PpNo", taken) });
+            Exec(this.conn, "INSERT ManuPlan (PpNo,WsNo,BatchNum,PlanQty,MatQty,PcDate,PlanPqty,PlanBqty) VALUES (@p0,'MP-W3',9,1,1,GETDATE(),1,1)", taken);
 
             Assert.Equal("错误", Expect(() => Click(form, "lbiSave")));
-            Assert.Equal(DBNull.Value, SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, "SELECT Memo FROM ManuPlan WHERE PpNo='MP-P2'", null).Rows[0][0]);
-            Assert.Equal(2, SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, "SELECT PpNo FROM ManuPlan WHERE WsNo='MP-W2'", null).Rows.Count);
+            Assert.Equal(DBNull.Value, Query(this.conn, "SELECT Memo FROM ManuPlan WHERE PpNo='MP-P2'").Rows[0][0]);
+            Assert.Equal(2, Query(this.conn, "SELECT PpNo FROM ManuPlan WHERE WsNo='MP-W2'").Rows.Count);
             Assert.Equal(2, Get<DataTable>(form, "dtManuPlan").GetChanges().Rows.Count);
             Assert.Equal("生产计划", Expect(() => form.Close()));
         }
@@ -102,7 +91,7 @@ INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W
             using (ManuPlan form = Open("MP-W3"))
             {
                 FocusPlan(form, "MP-P3");
-                Answer<ScheduleEditor>(editor => ((IButtonControl)editor.Controls.Find("btnOK", true)[0]).PerformClick());
+                Answer<ScheduleEditor>(Ok);
                 Click(form, "lbiSimulate");
                 Assert.Equal(1, Get<GridView>(form, "gvManuPlan").GetFocusedRowCellValue("Status"));
                 Click(form, "lbiSave");
@@ -111,9 +100,8 @@ INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W
             {
                 trace.Show();
                 Application.DoEvents();
-                typeof(PlanTrace).GetMethod("bbiUncompleted_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(trace, new object[] { null, null });
-                GridView plans = Get<GridView>(trace, "gvManuPlan");
-                plans.FocusedRowHandle = Enumerable.Range(0, plans.RowCount).First(h => (string)plans.GetRowCellValue(h, "PpNo") == "MP-P3");
+                Call(trace, "bbiUncompleted_ItemClick");
+                Focus(Get<GridView>(trace, "gvManuPlan"), "PpNo", "MP-P3");
                 DataRow[] steps = Get<DataTable>(trace, "dtManuSchedule").Select();
                 Assert.Equal(new[] { "MP1", "MP2" }, steps.Select(r => (string)r["WcCode"]));
                 Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(2) }, steps.Select(r => (DateTime)r["BeginDate"]));
@@ -128,14 +116,14 @@ INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W
             typeof(PMModules).GetField("mainForm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             using (ManuPlan form = Open("MP-W1"))
             {
-                typeof(ManuPlan).GetMethod("gvWorksheet_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                Call(form, "gvWorksheet_DoubleClick");
                 WorksheetInfo info = Application.OpenForms.OfType<WorksheetInfo>().Single();
                 Assert.Equal("加工单 - 生产计划", info.Text);
                 Assert.Equal("MP-W1", info.Controls["txtWsNo"].Text);
                 Assert.Equal("晶体甲", info.Controls["txtProductName"].Text);
                 Assert.Equal("MPC", info.Controls["txtClientNo"].Text);
                 FocusSheet(form, "MP-W2");
-                typeof(ManuPlan).GetMethod("gvWorksheet_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                Call(form, "gvWorksheet_DoubleClick");
                 Assert.Same(info, Application.OpenForms.OfType<WorksheetInfo>().Single());
                 Assert.Equal("晶体乙", info.Controls["txtProductName"].Text);
                 info.Close();
@@ -154,57 +142,12 @@ INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W
 
         private static void FocusSheet(ManuPlan form, string wsNo)
         {
-            GridView view = Get<GridView>(form, "gvWorksheet");
-            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => view.GetRowCellDisplayText(h, "WsNo") == wsNo);
+            Focus(Get<GridView>(form, "gvWorksheet"), "WsNo", wsNo);
         }
 
         private static void FocusPlan(ManuPlan form, string ppNo)
         {
-            GridView view = Get<GridView>(form, "gvManuPlan");
-            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => view.GetRowCellDisplayText(h, "PpNo") == ppNo);
-        }
-
-        private static T Get<T>(Form form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        // Clicks the toolbar item as the bar manager does.
-        private static void Click(ManuPlan form, string item)
-        {
-            BarItem barItem = Get<BarItem>(form, item);
-            typeof(ManuPlan).GetMethod("barManager1_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new ItemClickEventArgs(barItem, null) });
-            Application.DoEvents();
-        }
-
-        // Runs action, closing the message box it shows; returns the box's caption (null when none showed).
-        private static string Expect(Action action)
-        {
-            string caption = null;
-            using (Answer<Form>(box =>
-            {
-                caption = box.Text;
-                box.Close();
-            }))
-            {
-                action();
-            }
-            return caption;
-        }
-
-        // Runs answer on the first modal window of type T as soon as it shows.
-        private static Timer Answer<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null) return;
-                timer.Dispose();
-                answer(dialog);
-            };
-            timer.Start();
-            return timer;
+            Focus(Get<GridView>(form, "gvManuPlan"), "PpNo", ppNo);
         }
     }
 }

@@ -1,13 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -29,19 +26,9 @@ INSERT ManuRoute (WsNo,SortId,WcCode,ManuHour,ManuCycle) VALUES ('MT-W2',1,'MT1'
 INSERT ProductQc_m (QcNo,PpNo,PlateNo,QcDate,IsComp,IsAudit) VALUES ('MT-QC1','MT-P1','MT-B1',GETDATE(),1,1)
 INSERT ProductQc_d (QcNo,[Level],Qty) VALUES ('MT-QC1',0,3),('MT-QC1',6,1)";
 
-        private static bool seeded;
-
         public ManuTraceTests(SqlServerFixture fixture)
         {
-            PMModules.DbConnectionString = fixture.ConnectionString;
-            UserCensor censor = new UserCensor();
-            censor.Login("admin", "admin");
-            PMModules.Censor = censor;
-            if (!seeded)
-            {
-                SqlHelper.ExecuteNonQuery(fixture.ConnectionString, CommandType.Text, Seed, null);
-                seeded = true;
-            }
+            fixture.SignIn(() => Exec(fixture.ConnectionString, Seed));
         }
 
         [Fact]
@@ -128,16 +115,6 @@ INSERT ProductQc_d (QcNo,[Level],Qty) VALUES ('MT-QC1',0,3),('MT-QC1',6,1)";
             return form;
         }
 
-        private static T Get<T>(ManuTrace form, string field)
-        {
-            return (T)typeof(ManuTrace).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Call(ManuTrace form, string handler)
-        {
-            typeof(ManuTrace).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
-        }
-
         private static string[] Sheets(ManuTrace form)
         {
             return Get<DataTable>(form, "dtWorksheet").Rows.Cast<DataRow>().Select(r => (string)r["WsNo"]).ToArray();
@@ -150,49 +127,7 @@ INSERT ProductQc_d (QcNo,[Level],Qty) VALUES ('MT-QC1',0,3),('MT-QC1',6,1)";
 
         private static void Focus(ManuTrace form, string wsNo)
         {
-            GridView view = Get<GridView>(form, "gvWorksheet");
-            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => (string)view.GetRowCellValue(h, "WsNo") == wsNo);
-        }
-
-        // 收藏夹: checks the given sheets and presses OK; returns the sheets it listed.
-        private static List<string> ChooseFavourites(ManuTrace form, params string[] sheets)
-        {
-            List<string> listed = new List<string>();
-            Answer<SheetFavorite>(f =>
-            {
-                foreach (CheckedListBoxItem item in ((CheckedListBoxControl)f.Controls.Find("lstSheets", false)[0]).Items)
-                {
-                    listed.Add((string)item.Value);
-                    if (sheets.Contains((string)item.Value)) item.CheckState = CheckState.Checked;
-                }
-                Ok(f);
-            });
-            Call(form, "bbiFavorite_ItemClick");
-            return listed;
-        }
-
-        // Runs answer on the dialog of type T as soon as it shows.
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Dispose();
-                answer(dialog);
-            };
-            timer.Start();
-        }
-
-        private static void Ok(Form dialog)
-        {
-            ((IButtonControl)dialog.Controls.Find("btnOK", false)[0]).PerformClick();
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            TestUtil.Focus(Get<GridView>(form, "gvWorksheet"), "WsNo", wsNo);
         }
     }
 }

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -12,17 +12,12 @@ namespace ManuManage.Tests
     [Collection("SqlServer")]
     public class NavigatorTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private static void ClickTile(Navigator nav, string name)
         {
             ButtonEdit tile = (ButtonEdit)nav.Controls.Find(name, true)[0];
             Control page = tile.Parent;
             while (!(page is XtraTabPage)) page = page.Parent;
-            Field<XtraTabControl>(nav, "xtraTabControl1").SelectedTabPage = (XtraTabPage)page;
+            Get<XtraTabControl>(nav, "xtraTabControl1").SelectedTabPage = (XtraTabPage)page;
             tile.Controls.OfType<Button>().First().PerformClick();
         }
 
@@ -42,8 +37,8 @@ namespace ManuManage.Tests
                 reported.Clear();
                 ClickTile(nav, "btnManuDisplace");
                 Assert.Empty(reported);
-                object popup = Field<object>(nav, "popupMenu1");
-                ContextMenuStrip menu = Field<ContextMenuStrip>(popup, "menu");
+                object popup = Get<object>(nav, "popupMenu1");
+                ContextMenuStrip menu = Get<ContextMenuStrip>(popup, "menu");
                 Assert.True(menu.Visible);
                 foreach (ToolStripItem item in menu.Items) item.PerformClick();
                 Assert.Equal(new[] { "ManuDisplace:1023", "ManuIncept:1054" }, reported);
@@ -57,7 +52,7 @@ namespace ManuManage.Tests
             using (Navigator nav = new Navigator())
             {
                 nav.Show();
-                XtraTabControl tabs = Field<XtraTabControl>(nav, "xtraTabControl1");
+                XtraTabControl tabs = Get<XtraTabControl>(nav, "xtraTabControl1");
                 XtraTabPage first = tabs.TabPages[0], second = tabs.TabPages[1];
                 tabs.SelectedTabPage = second;
                 Assert.Equal(0, first.ImageIndex);

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using ManuManage;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -20,11 +21,6 @@ namespace ManuManage.Tests
             this.conn = fixture.ConnectionString;
         }
 
-        private DataTable Query(string sql, params SqlParameter[] parms)
-        {
-            return SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, sql, parms);
-        }
-
         // Each row as its values joined by '|': numbers without trailing zeros, bits as 0/1, dates as yyyy-MM-dd
         private static string[] Rows(DataTable dt)
         {
@@ -35,7 +31,7 @@ namespace ManuManage.Tests
 
         private string[] Rows(string sql)
         {
-            return Rows(this.Query(sql));
+            return Rows(Query(this.conn, sql));
         }
 
         [Fact]
@@ -143,19 +139,19 @@ namespace ManuManage.Tests
                 SqlHelper.ExecuteNonQuery(this.conn, CommandType.Text, "INSERT Calendar (CalDate,IsWorkday) VALUES (@Day,@IsWorkday)",
                     new SqlParameter[] { new SqlParameter("@Day", monday.AddDays(i)), new SqlParameter("@IsWorkday", i != 2 && i != 5) });
             }
-            Assert.Equal(new[] { "4" }, Rows(this.Query("SELECT COUNT(Workday) FROM dbo.fn_GetWorkdays(@WcCode,@Begin,@End)",
+            Assert.Equal(new[] { "4" }, Rows(Query(this.conn, "SELECT COUNT(Workday) FROM dbo.fn_GetWorkdays(@WcCode,@Begin,@End)",
                 new SqlParameter("@WcCode", "A01"), new SqlParameter("@Begin", monday), new SqlParameter("@End", monday.AddDays(5)))));
         }
 
         [Fact]
         public void GetNextIdentFollowsAnInsert()
         {
-            int next = Convert.ToInt32(this.Query("SELECT dbo.fn_GetNextIdent('UserInfo') newId").Rows[0]["newId"]);
+            int next = Convert.ToInt32(Query(this.conn, "SELECT dbo.fn_GetNextIdent('UserInfo') newId").Rows[0]["newId"]);
             SqlHelper.ExecuteSqlTran(this.conn, string.Format(
                 "SET IDENTITY_INSERT UserInfo ON\r\n;INSERT UserInfo (UID,UserName,UserAlias,Pwd,IsSystem) VALUES ({0},'sx-next','x','x',1)", next));
             try
             {
-                Assert.Equal(next + 1, Convert.ToInt32(this.Query("SELECT dbo.fn_GetNextIdent('UserInfo') newId").Rows[0]["newId"]));
+                Assert.Equal(next + 1, Convert.ToInt32(Query(this.conn, "SELECT dbo.fn_GetNextIdent('UserInfo') newId").Rows[0]["newId"]));
                 Assert.Equal(this.Rows("SELECT MAX(GroupId) + 1 FROM UserGroup"), this.Rows("SELECT dbo.fn_GetNextIdent('UserGroup')"));
             }
             finally

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using ManuManage;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -19,11 +20,6 @@ namespace ManuManage.Tests
             this.conn = fixture.ConnectionString;
         }
 
-        private DataTable Query(string sql, params SqlParameter[] parms)
-        {
-            return SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, sql, parms);
-        }
-
         [Fact]
         public void ColumnsComeBackTypedAndFillKeepsTheCallersTable()
         {
@@ -33,7 +29,7 @@ namespace ManuManage.Tests
                 new[] { new SqlParameter("@MdNo", "HT-1"), new SqlParameter("@Date", date), new SqlParameter("@Qty", 2.5m) });
             try
             {
-                DataTable dt = this.Query("SELECT MgId,IsComp,InceptDate,SendQty,MdNo FROM ManuDisplace_d WHERE MdNo=@MdNo", new SqlParameter("@MdNo", "HT-1"));
+                DataTable dt = Query(this.conn, "SELECT MgId,IsComp,InceptDate,SendQty,MdNo FROM ManuDisplace_d WHERE MdNo=@MdNo", new SqlParameter("@MdNo", "HT-1"));
                 Assert.Equal(new[] { typeof(int), typeof(bool), typeof(DateTime), typeof(decimal), typeof(string) }, dt.Columns.Cast<DataColumn>().Select(c => c.DataType));
                 Assert.Equal(new object[] { true, date, 2.5m, "HT-1" }, dt.Rows[0].ItemArray.Skip(1));
 
@@ -61,7 +57,7 @@ namespace ManuManage.Tests
             try
             {
                 string day = "HT-" + DateTime.Now.ToString("yyyyMMdd") + "-";
-                Assert.Equal(new[] { day + "001", day + "002" }, this.Query("SELECT MdNo FROM ManuDisplace_m WHERE SWcCode='HT-C' ORDER BY MdNo").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new[] { day + "001", day + "002" }, Query(this.conn, "SELECT MdNo FROM ManuDisplace_m WHERE SWcCode='HT-C' ORDER BY MdNo").Rows.Cast<DataRow>().Select(r => r[0]));
             }
             finally
             {
@@ -76,13 +72,13 @@ namespace ManuManage.Tests
             Assert.Throws<SqlException>(() => SqlHelper.ExecuteSqlTran(this.conn, insert + ";\r\n" + insert + ";\r\n"));
             Assert.Throws<SqlException>(() => SqlHelper.ExecuteSqlTran(this.conn,
                 new List<MultiSqlParameters> { new MultiSqlParameters(insert, null), new MultiSqlParameters(insert, null) }));
-            Assert.Equal(0, this.Query("SELECT * FROM SheetFavorite WHERE UID=-1").Rows.Count);
+            Assert.Equal(0, Query(this.conn, "SELECT * FROM SheetFavorite WHERE UID=-1").Rows.Count);
         }
 
         [Fact]
         public void BadStatementRaisesSqlExceptionWithTheEnginesMessage()
         {
-            SqlException e = Assert.Throws<SqlException>(() => this.Query("SELECT NoSuchColumn FROM ManuPlan"));
+            SqlException e = Assert.Throws<SqlException>(() => Query(this.conn, "SELECT NoSuchColumn FROM ManuPlan"));
             Assert.Contains("NoSuchColumn", e.Message);
         }
 

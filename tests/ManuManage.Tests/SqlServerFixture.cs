@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -16,6 +18,8 @@ namespace ManuManage.Tests
     {
         private readonly Process server;
         private readonly string database = Path.Combine(Path.GetTempPath(), "ManuManage-" + Guid.NewGuid().ToString("N") + ".db");
+        private readonly HashSet<MethodInfo> seeded = new HashSet<MethodInfo>();
+        private bool initialized;
 
         public SqlServerFixture()
         {
@@ -60,6 +64,19 @@ namespace ManuManage.Tests
         }
 
         public string ConnectionString { get; private set; }
+
+        // Points the program at this database (initialized once) and signs in as the administrator; seed, a test
+        // class's own rows, runs once, before the sign-in.
+        public void SignIn(Action seed = null)
+        {
+            PMModules.DbConnectionString = this.ConnectionString;
+            if (!this.initialized) PMModules.Initialize();
+            this.initialized = true;
+            if (seed != null && this.seeded.Add(seed.Method)) seed();
+            UserCensor censor = new UserCensor();
+            censor.Login("admin", "admin");
+            PMModules.Censor = censor;
+        }
 
         public void Dispose()
         {

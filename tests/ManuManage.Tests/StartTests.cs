@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -20,26 +21,9 @@ namespace ManuManage.Tests
             PMModules.DbConnectionString = this.conn;
         }
 
-        private void Exec(string sql, params SqlParameter[] parms)
-        {
-            SqlHelper.ExecuteNonQuery(this.conn, CommandType.Text, sql, parms);
-        }
-
-        // A user "name" with password "pw" in a new group "name组"; returns (UID, GroupId).
-        private int[] AddUser(string name, bool enabled)
-        {
-            this.Exec("INSERT UserGroup (GroupName) VALUES (@Group)", new SqlParameter("@Group", name + "组"));
-            this.Exec("INSERT UserInfo (GroupId,UserName,UserAlias,Pwd,Enabled) SELECT GroupId,@Name,@Name,@Pwd,@Enabled FROM UserGroup WHERE GroupName=@Group",
-                new SqlParameter("@Name", name), new SqlParameter("@Pwd", new CryptoSymmetricMethod().Encrypto("pw")),
-                new SqlParameter("@Enabled", enabled), new SqlParameter("@Group", name + "组"));
-            DataRow row = SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, "SELECT UID,GroupId FROM UserInfo WHERE UserName=@Name",
-                new[] { new SqlParameter("@Name", name) }).Rows[0];
-            return new[] { Convert.ToInt32(row["UID"]), Convert.ToInt32(row["GroupId"]) };
-        }
-
         private void Grant(int visitorClass, int visitorId, ModuleIdEnum modId, int browse, int edit, int print)
         {
-            this.Exec(string.Format("INSERT ModPopedom (VisitorId,VisitorClass,ModId,AllowBrowse,AllowEdit,AllowAudit,AllowPrint) VALUES ({0},{1},{2},{3},{4},0,{5})",
+            Exec(this.conn, string.Format("INSERT ModPopedom (VisitorId,VisitorClass,ModId,AllowBrowse,AllowEdit,AllowAudit,AllowPrint) VALUES ({0},{1},{2},{3},{4},0,{5})",
                 visitorId, visitorClass, (int)modId, browse, edit, print));
         }
 
@@ -49,7 +33,7 @@ namespace ManuManage.Tests
             UserCensor censor = new UserCensor();
             Assert.Equal("用户名称或密码错误！", censor.Login("admin", "wrong"));
             Assert.Equal("用户名称或密码错误！", censor.Login("nobody", "admin"));
-            this.AddUser("st-off", false);
+            AddUser(this.conn, "st-off", false);
             Assert.Equal("此帐户已停用！", censor.Login("st-off", "pw"));
 
             using (Login login = new Login())
@@ -57,7 +41,7 @@ namespace ManuManage.Tests
                 login.Show();
                 login.Controls.Find("txtUserName", false)[0].Text = "admin";
                 login.Controls.Find("txtPassword", false)[0].Text = "admin";
-                ((IButtonControl)login.Controls.Find("btnOK", false)[0]).PerformClick();
+                Ok(login);
                 Assert.Equal(DialogResult.OK, login.DialogResult);
                 Assert.Equal("系统管理员", login.Censor.UserAlias);
                 Assert.True(login.Censor.License(ModuleIdEnum.UserGrant, ModulePopedomEnum.AllowBrowse));
@@ -67,11 +51,11 @@ namespace ManuManage.Tests
         [Fact]
         public void RightsComeFromTheUserAndTheGroup()
         {
-            int[] ids = this.AddUser("st-rights", true);
+            int[] ids = AddUser(this.conn, "st-rights", true);
             this.Grant(1, ids[1], ModuleIdEnum.ManuPlan, 1, 0, 0);
             this.Grant(2, ids[0], ModuleIdEnum.PlanTrace, 1, 0, 1);
-            this.Exec(string.Format("INSERT OrganPopedom (VisitorId,VisitorClass,OrganClass,OrganCode) VALUES ({0},1,2,'WC1')", ids[1]));
-            this.Exec(string.Format("INSERT OrganPopedom (VisitorId,VisitorClass,OrganClass,OrganCode) VALUES ({0},2,2,'WC2')", ids[0]));
+            Exec(this.conn, string.Format("INSERT OrganPopedom (VisitorId,VisitorClass,OrganClass,OrganCode) VALUES ({0},1,2,'WC1')", ids[1]));
+            Exec(this.conn, string.Format("INSERT OrganPopedom (VisitorId,VisitorClass,OrganClass,OrganCode) VALUES ({0},2,2,'WC2')", ids[0]));
 
             UserCensor censor = new UserCensor();
             Assert.Equal("", censor.Login("st-rights", "pw"));
@@ -86,22 +70,22 @@ namespace ManuManage.Tests
         [Fact]
         public void OptionsSavesAChangedOption()
         {
-            this.Exec("INSERT SysOptions (Name,Caption,Value) VALUES ('StOption','测试选项','a')");
+            Exec(this.conn, "INSERT SysOptions (Name,Caption,Value) VALUES ('StOption','测试选项','a')");
             PMModules.Options = new SysOptions();
             PMModules.Options.LoadData();
             using (Options options = new Options())
             {
                 options.Show();
                 options.Controls.Find("txtStOption", false)[0].Text = "b";
-                ((IButtonControl)options.Controls.Find("btnOK", false)[0]).PerformClick();
+                Ok(options);
             }
-            Assert.Equal("b", SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, "SELECT Value FROM SysOptions WHERE Name='StOption'", null).Rows[0][0]);
+            Assert.Equal("b", Query(this.conn, "SELECT Value FROM SysOptions WHERE Name='StOption'").Rows[0][0]);
         }
 
         [Fact]
         public void MenuOpensABrowsableModuleOnceAndKeepsItsLayout()
         {
-            int[] ids = this.AddUser("st-menu", true);
+            int[] ids = AddUser(this.conn, "st-menu", true);
             this.Grant(2, ids[0], ModuleIdEnum.ManuRoute, 1, 0, 0);
             this.Grant(2, ids[0], ModuleIdEnum.ManuSchedule, 1, 0, 0);
             UserCensor censor = new UserCensor();
@@ -120,18 +104,7 @@ namespace ManuManage.Tests
                 Assert.Equal(0, route.Parent.Controls.GetChildIndex(route));
 
                 // 计划调度 is not granted: a warning, and no window.
-                string warning = null;
-                using (Timer timer = new Timer { Interval = 100 })
-                {
-                    timer.Tick += delegate
-                    {
-                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != main);
-                        if (box != null) { warning = box.Text; box.Close(); }
-                    };
-                    timer.Start();
-                    Click(main, "计划调度(&D)");
-                }
-                Assert.Equal("警告", warning);
+                Assert.Equal("警告", Expect(() => Click(main, "计划调度(&D)")));
                 Assert.DoesNotContain(main.MdiChildren, f => f.AccessibleDescription == "PlanDispatch");
 
                 route.Bounds = new Rectangle(30, 20, 420, 260);

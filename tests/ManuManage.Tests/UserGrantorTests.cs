@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,6 +9,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
+using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
@@ -17,24 +17,18 @@ namespace ManuManage.Tests
     [Collection("SqlServer")]
     public class UserGrantorTests
     {
-        private static bool initialized;
         private readonly string conn;
 
         public UserGrantorTests(SqlServerFixture fixture)
         {
             this.conn = fixture.ConnectionString;
-            PMModules.DbConnectionString = this.conn;
-            UserCensor c = new UserCensor();
-            c.Login("admin", "admin");
-            PMModules.Censor = c;
-            if (!initialized) PMModules.Initialize();
-            initialized = true;
+            fixture.SignIn();
         }
 
         [Fact]
         public void NewUserSignsInWithTheGrantedRights()
         {
-            this.Exec("INSERT WorkCentre (WcCode,WcName) VALUES ('UG1','镀膜一'),('UG2','镀膜二')");
+            Exec(this.conn, "INSERT WorkCentre (WcCode,WcName) VALUES ('UG1','镀膜一'),('UG2','镀膜二')");
             using (UserGrantor form = Open())
             {
                 Click(form, "bbiAddUser");
@@ -44,7 +38,7 @@ namespace ManuManage.Tests
                 Tick(form, ModuleIdEnum.ManuPlan, "AllowBrowse");
                 Tick(form, ModuleIdEnum.ManuPlan, "AllowPrint");
                 Check(form, "cltWorkCentre", "UG2");
-                Assert.Equal(new[] { "权限将在用户下次登录系统时生效！" }, Answering(DialogResult.OK, () => Click(form, "lbiConfirm")));
+                Assert.Equal(new[] { "权限将在用户下次登录系统时生效！" }, Messages(() => Click(form, "lbiConfirm")));
             }
             UserCensor censor = new UserCensor();
             Assert.Equal("", censor.Login("ug-new", "pw1"));
@@ -62,7 +56,7 @@ namespace ManuManage.Tests
                 Click(form, "bbiAddUser");
                 Get<TextEdit>(form, "txtUsername").Text = "ug-noalias";
                 Get<TextEdit>(form, "txtPassword").Text = "pw";
-                Assert.Equal(new[] { "[用户别名]不能为空字符串" }, Answering(DialogResult.OK, () => Click(form, "lbiConfirm")));
+                Assert.Equal(new[] { "[用户别名]不能为空字符串" }, Messages(() => Click(form, "lbiConfirm")));
             }
             Assert.Equal(0, this.Scalar("SELECT COUNT(*) FROM UserInfo WHERE UserName='ug-noalias'"));
         }
@@ -70,11 +64,11 @@ namespace ManuManage.Tests
         [Fact]
         public void GroupWithUsersIsNotDeleted()
         {
-            int group = this.AddUser("ug-member")[1];
+            int group = AddUser(this.conn, "ug-member")[1];
             using (UserGrantor form = Open())
             {
                 Select(form, "P" + group);
-                Assert.Equal(new[] { "不能直接删除包含有用户的组！" }, Answering(DialogResult.Yes, () => Click(form, "lbiDelete")));
+                Assert.Equal(new[] { "不能直接删除包含有用户的组！" }, Messages(() => Click(form, "lbiDelete"), DialogResult.Yes));
             }
             Assert.Equal(1, this.Scalar("SELECT COUNT(*) FROM UserGroup WHERE GroupId=" + group));
         }
@@ -82,10 +76,10 @@ namespace ManuManage.Tests
         [Fact]
         public void EditReplacesTheOldRights()
         {
-            this.Exec("INSERT WorkCentre (WcCode,WcName) VALUES ('UG3','抛光一'),('UG4','抛光二')");
-            int uid = this.AddUser("ug-edit")[0];
-            this.Exec(string.Format("INSERT ModPopedom (VisitorId,VisitorClass,ModId,AllowBrowse) VALUES ({0},2,{1},1)", uid, (int)ModuleIdEnum.ManuPlan));
-            this.Exec(string.Format("INSERT OrganPopedom (VisitorId,VisitorClass,OrganClass,OrganCode) VALUES ({0},2,2,'UG3')", uid));
+            Exec(this.conn, "INSERT WorkCentre (WcCode,WcName) VALUES ('UG3','抛光一'),('UG4','抛光二')");
+            int uid = AddUser(this.conn, "ug-edit")[0];
+            Exec(this.conn, string.Format("INSERT ModPopedom (VisitorId,VisitorClass,ModId,AllowBrowse) VALUES ({0},2,{1},1)", uid, (int)ModuleIdEnum.ManuPlan));
+            Exec(this.conn, string.Format("INSERT OrganPopedom (VisitorId,VisitorClass,OrganClass,OrganCode) VALUES ({0},2,2,'UG3')", uid));
             using (UserGrantor form = Open())
             {
                 Select(form, uid.ToString());
@@ -95,10 +89,10 @@ namespace ManuManage.Tests
                 Tick(form, ModuleIdEnum.ManuRoute, "AllowBrowse");
                 Check(form, "cltWorkCentre", "UG3");
                 Check(form, "cltWorkCentre", "UG4");
-                Answering(DialogResult.OK, () => Click(form, "lbiConfirm"));
+                Messages(() => Click(form, "lbiConfirm"));
             }
-            DataTable mods = SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, "SELECT ModId FROM ModPopedom WHERE VisitorClass=2 AND VisitorId=" + uid, null);
-            DataTable organs = SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, "SELECT OrganCode FROM OrganPopedom WHERE VisitorClass=2 AND VisitorId=" + uid, null);
+            DataTable mods = Query(this.conn, "SELECT ModId FROM ModPopedom WHERE VisitorClass=2 AND VisitorId=" + uid);
+            DataTable organs = Query(this.conn, "SELECT OrganCode FROM OrganPopedom WHERE VisitorClass=2 AND VisitorId=" + uid);
             Assert.Equal(new object[] { (int)ModuleIdEnum.ManuRoute }, mods.Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
             Assert.Equal(new object[] { "UG4" }, organs.Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
         }
@@ -134,25 +128,11 @@ namespace ManuManage.Tests
             return form;
         }
 
-        private static T Get<T>(UserGrantor form, string field)
-        {
-            return (T)typeof(UserGrantor).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         // Focuses the user (UID) or group ("P" + GroupId) in the tree.
         private static void Select(UserGrantor form, string key)
         {
             TreeList users = Get<TreeList>(form, "tvwUsers");
             users.FocusedNode = users.FindNodeByKeyID(key);
-        }
-
-        // A toolbar or menu item, as the user clicks it.
-        private static void Click(UserGrantor form, string item)
-        {
-            DevExpress.XtraBars.BarItem bar = Get<DevExpress.XtraBars.BarItem>(form, item);
-            typeof(UserGrantor).GetMethod("barManager1_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { form, new DevExpress.XtraBars.ItemClickEventArgs(bar, null) });
-            Application.DoEvents();
         }
 
         private static TreeListNode Node(UserGrantor form, ModuleIdEnum mod)
@@ -186,43 +166,9 @@ namespace ManuManage.Tests
                 if (clt.Items[i].Value.ToString() == value) clt.SetItemChecked(i, !clt.GetItemChecked(i));
         }
 
-        // Runs the action, answering each message box it shows; returns their texts.
-        private static List<string> Answering(DialogResult answer, Action action)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (box == null) return;
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.DialogResult = answer;
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        private void Exec(string sql)
-        {
-            SqlHelper.ExecuteNonQuery(this.conn, CommandType.Text, sql, null);
-        }
-
         private int Scalar(string sql)
         {
-            return Convert.ToInt32(SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, sql, null).Rows[0][0]);
-        }
-
-        // A user "name" with password "pw" in a new group "name组"; returns (UID, GroupId).
-        private int[] AddUser(string name)
-        {
-            SqlParameter[] p = { new SqlParameter("@Name", name), new SqlParameter("@Group", name + "组"), new SqlParameter("@Pwd", new CryptoSymmetricMethod().Encrypto("pw")) };
-            DataRow row = SqlHelper.ExecuteDataTable(this.conn, CommandType.Text, "INSERT UserGroup (GroupName) VALUES (@Group);"
-                + "INSERT UserInfo (GroupId,UserName,UserAlias,Pwd) SELECT GroupId,@Name,@Name,@Pwd FROM UserGroup WHERE GroupName=@Group;"
-                + "SELECT UID,GroupId FROM UserInfo WHERE UserName=@Name", p).Rows[0];
-            return new[] { Convert.ToInt32(row["UID"]), Convert.ToInt32(row["GroupId"]) };
+            return Convert.ToInt32(Query(this.conn, sql).Rows[0][0]);
         }
     }
 }
