@@ -107,5 +107,12 @@ namespace DevExpress.XtraEditors
             box.ScrollBars = ScrollBars.Vertical;
             return box;
         }
+
+        /// <summary>Mono's docking keeps the box one line tall: it is sized by hand.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            this.Inner.Size = this.ClientSize;
+        }
     }
 }
