@@ -68,6 +68,19 @@ INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W
         }
 
         [Fact]
+        public void AStoppedPlanIsSavedAfterAnotherWorksheetIsFocused()
+        {
+            using (ManuPlan form = Open("MP-W2"))
+            {
+                FocusPlan(form, "MP-P1");
+                Messages(() => Click(form, "lbiStateStop"), DialogResult.Yes);
+                FocusSheet(form, "MP-W1");
+                Click(form, "lbiSave");
+            }
+            Assert.Equal(3, Query(this.conn, "SELECT Status FROM ManuPlan WHERE PpNo='MP-P1'").Rows[0][0]);
+        }
+
+        [Fact]
         public void AFailedSaveLeavesTheDatabaseAndKeepsTheChanges()
         {
             ManuPlan form = Open("MP-W2");

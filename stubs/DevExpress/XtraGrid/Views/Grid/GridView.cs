@@ -1,6 +1,7 @@
 // Stand-in for DevExpress: the grid view over a DataView. Row handles are 0..n-1 for the data rows in
 // view order (sorted, then grouped), -1, -2, ... for group rows and GridControl.NewItemRowHandle for a
-// row being added; edits of the focused row are kept open (BeginEdit) until the row is left or updated.
+// row being added; edits of the focused row are kept open (BeginEdit) until the row is left or updated, or
+// the rows are rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -350,6 +351,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             this.dirty = false;
             int old = this.focused;
+            // The focused row's open edit is ended before the rows are rebuilt, as leaving the row does.
+            if (this.newRow == null && old >= 0 && old < this.rows.Count && this.rows[old].IsEdit) this.EndRow(this.rows[old]);
             if (this.newRow != null && !this.newRow.IsNew)
             {
                 if (this.newRow.Row.RowState != DataRowState.Detached) this.focusedData = this.newRow.Row;
@@ -432,7 +435,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             this.CloseEditor();
             DataRowView r = this.EditedRow();
-            if (r == null) return true;
+            return r == null || this.EndRow(r);
+        }
+
+        private bool EndRow(DataRowView r)
+        {
             object[] values = r.Row.ItemArray;
             try
             {
