@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
@@ -51,6 +52,7 @@ namespace DevExpress.XtraBars
         private bool enabled = true;
         private BarItemVisibility visibility;
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
+        private static readonly MethodInfo CloseToolTip = typeof(ToolStrip).GetMethod("CloseToolTip", BindingFlags.Instance | BindingFlags.NonPublic);
 
         public BarItem()
         {
@@ -101,6 +103,10 @@ namespace DevExpress.XtraBars
             ToolStripItem view = this.CreateView(link, place);
             if (view == null) return null;
             view.Tag = link;
+            // The bars' own 8.25pt default font, not Mono's larger menu font.
+            view.Font = Control.DefaultFont;
+            // Mono's ToolStrip hides an item's hint only when the mouse leaves the strip: a click or a drop-down hides it.
+            view.MouseDown += delegate { if (view.Owner != null && CloseToolTip != null) CloseToolTip.Invoke(view.Owner, new object[] { view }); };
             this.views.Add(view);
             view.Disposed += delegate { this.views.Remove(view); };
             this.UpdateView(view, link, place);
@@ -255,6 +261,13 @@ namespace DevExpress.XtraBars
             label.TextAlign = this.TextAlignment == StringAlignment.Near ? ContentAlignment.MiddleLeft
                 : this.TextAlignment == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
             return label;
+        }
+
+        /// <summary>A fixed width makes room for its text: Mono's substitute for Tahoma is wider.</summary>
+        internal override void UpdateView(ToolStripItem view, BarItemLink link, BarPlace place)
+        {
+            base.UpdateView(view, link, place);
+            if (!view.AutoSize) view.Width = Math.Max(this.Width, TextRenderer.MeasureText(view.Text, view.Font).Width + view.Padding.Horizontal);
         }
     }
 

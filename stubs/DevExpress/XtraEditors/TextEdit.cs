@@ -27,6 +27,8 @@ namespace DevExpress.XtraEditors
         {
             TextBox box = new TextBox();
             box.ContextMenuStrip = CreateMenu(box);
+            // Mono's TextBox opens its own built-in ContextMenu before any ContextMenuStrip: it is dropped.
+            box.ContextMenu = null;
             box.TextChanged += delegate { if (!this.showing) this.OnBoxTextChanged(); };
             return box;
         }

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -27,6 +28,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int editorHandle;
         private bool layoutDirty = true, layoutScheduled, syncing;
         private RepositoryItem textItem, dateItem;
+        private static readonly MethodInfo MouseLeftErrorIcon = typeof(DataGridView).GetMethod("MouseLeftErrorIcon", BindingFlags.Instance | BindingFlags.NonPublic);
 
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
@@ -284,6 +286,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 this.syncing = false;
             }
             this.InvalidateGrid();
+        }
+
+        /// <summary>Mono's DataGridView hides a row error's tooltip only when the mouse leaves its icon: it goes with the rows.</summary>
+        private void HideErrorTip()
+        {
+            if (MouseLeftErrorIcon != null) MouseLeftErrorIcon.Invoke(this.grid, new object[] { null });
         }
 
         private void InvalidateGrid()

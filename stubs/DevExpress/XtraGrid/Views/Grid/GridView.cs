@@ -358,6 +358,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (this.newRow.Row.RowState != DataRowState.Detached) this.focusedData = this.newRow.Row;
                 this.newRow = null;
             }
+            this.HideErrorTip();
             this.rows.Clear();
             this.display.Clear();
             this.groups.Clear();
