@@ -180,15 +180,27 @@ namespace DevExpress.XtraBars
     /// <summary>A large button: its glyph unscaled above the caption, drawn here (Mono's ToolStrip lays out no image above text).</summary>
     public class BarLargeButtonItem : BarButtonItem
     {
+        // Mono paints a button's hot and pressed background after its Paint event: the glyph and caption go on that background.
+        private static readonly MethodInfo ItemMouseLeave = typeof(ToolStripItem).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        static BarLargeButtonItem()
+        {
+            ToolStripManager.Renderer.RenderButtonBackground += PaintOnBackground;
+            ToolStripManager.Renderer.RenderSplitButtonBackground += PaintOnBackground;
+        }
+
         internal override ToolStripItem CreateView(BarItemLink link, BarPlace place)
         {
             ToolStripItem view = base.CreateView(link, place);
-            if (place != BarPlace.Menu) view.Paint += PaintLarge;
+            // Mono's renderer draws no background for a disabled button, and raises no event for it.
+            if (view is ToolStripButton) view.Paint += delegate(object sender, PaintEventArgs e) { if (!view.Enabled) PaintLarge(view, e.Graphics); };
             return view;
         }
 
         internal override void UpdateView(ToolStripItem view, BarItemLink link, BarPlace place)
         {
+            // Mono's ToolStrip gives a disabled item no MouseUp or MouseLeave: its highlight and press end as it is disabled.
+            if (place != BarPlace.Menu && !this.Enabled && view.Enabled && (view.Selected || view.Pressed)) ItemMouseLeave.Invoke(view, new object[] { EventArgs.Empty });
             base.UpdateView(view, link, place);
             if (place == BarPlace.Menu) return;
             view.DisplayStyle = ToolStripItemDisplayStyle.None;
@@ -197,19 +209,24 @@ namespace DevExpress.XtraBars
             view.Size = new Size(Math.Max(text.Width, image.Width) + 8 + (view is ToolStripSplitButton ? ((ToolStripSplitButton)view).DropDownButtonWidth : 0), image.Height + text.Height + 6);
         }
 
-        private static void PaintLarge(object sender, PaintEventArgs e)
+        private static void PaintOnBackground(object sender, ToolStripItemRenderEventArgs e)
         {
-            ToolStripItem item = (ToolStripItem)sender;
+            BarItemLink link = e.Item.Tag as BarItemLink;
+            if (link != null && link.Item is BarLargeButtonItem) PaintLarge(e.Item, e.Graphics);
+        }
+
+        private static void PaintLarge(ToolStripItem item, Graphics graphics)
+        {
             Rectangle r = new Rectangle(0, 0, item.Width - (item is ToolStripSplitButton ? ((ToolStripSplitButton)item).DropDownButtonWidth : 0), item.Height);
             int y = r.Y + 2;
             if (item.Image != null)
             {
                 Rectangle image = new Rectangle(r.X + (r.Width - item.Image.Width) / 2, y, item.Image.Width, item.Image.Height);
-                if (item.Enabled) e.Graphics.DrawImage(item.Image, image);
-                else ControlPaint.DrawImageDisabled(e.Graphics, item.Image, image.X, image.Y, Color.Transparent);
+                if (item.Enabled) graphics.DrawImage(item.Image, image);
+                else ControlPaint.DrawImageDisabled(graphics, item.Image, image.X, image.Y, Color.Transparent);
                 y = image.Bottom + 2;
             }
-            TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Rectangle(r.X, y, r.Width, r.Bottom - y),
+            TextRenderer.DrawText(graphics, item.Text, item.Font, new Rectangle(r.X, y, r.Width, r.Bottom - y),
                 item.Enabled ? item.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.Top);
         }
     }
