@@ -180,9 +180,9 @@ namespace DevExpress.XtraBars
     /// <summary>A large button: its glyph unscaled above the caption, drawn here (Mono's ToolStrip lays out no image above text).</summary>
     public class BarLargeButtonItem : BarButtonItem
     {
-        // Mono paints a button's hot and pressed background after its Paint event: the glyph and caption go on that background.
         private static readonly MethodInfo ItemMouseLeave = typeof(ToolStripItem).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic);
 
+        // Mono paints a button's hot and pressed background after its Paint event: the glyph and caption go on that background.
         static BarLargeButtonItem()
         {
             ToolStripManager.Renderer.RenderButtonBackground += PaintOnBackground;
