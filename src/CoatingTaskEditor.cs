@@ -698,6 +698,8 @@ namespace ManuManage
                         // The hidden txtPpNo carries the plan number from here to AddTask.
                         // Validation must run before the appointment is built.
                         txtPpNo.Text = dtPpno.Rows[0]["PpNo"].ToString();                        
+                        // The master flag is set here too, for a plate saved without leaving its box.
+                        txtPlateNo.Tag = Convert.ToBoolean(dtPpno.Rows[0]["IsMaster"]) ? "IsMaster" : "";
                     }
                     else
                     {

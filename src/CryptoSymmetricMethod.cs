@@ -21,15 +21,5 @@ namespace ManuManage
                 return Convert.ToBase64String(transform.TransformFinalBlock(data, 0, data.Length));
             }
         }
-
-        public string Decrypto(string source)
-        {
-            using (Aes aes = Aes.Create())
-            using (ICryptoTransform transform = aes.CreateDecryptor(Key, IV))
-            {
-                byte[] data = Convert.FromBase64String(source);
-                return Encoding.UTF8.GetString(transform.TransformFinalBlock(data, 0, data.Length));
-            }
-        }
     }
 }

@@ -1252,6 +1252,7 @@ namespace ManuManage
                     {
                         this.gvManuDisplace.SetRowCellValue(e.RowHandle, "IsComp", false);
 
+                        this.gvManuDisplace.SetRowCellValue(e.RowHandle, "SchId", DBNull.Value);
                         this.gvManuDisplace.SetRowCellValue(e.RowHandle, "IWcCode", DBNull.Value);
                         this.gvManuDisplace.SetRowCellValue(e.RowHandle, "SendDate", DBNull.Value);
 

@@ -1365,13 +1365,24 @@ namespace ManuManage
             if (changes != null)
             {
                 // New rows carry SheetPrefix as a placeholder PpNo from InitNewRow; they are given
-                // real numbers here, just before saving.
-                foreach (DataRow row in this.dtManuPlan.Select(string.Format("PpNo='{0}'", this.SheetPrefix), ""))
+                // real numbers here, just before saving, after today's highest stored serial, which
+                // another workstation may have raised since the form loaded.
+                DataTable table;
+                try
                 {
-                    // Placeholder rows get the next serial, zero-padded to three digits: with
-                    // SheetSn 7, the first gets SheetPrefix + "007" and the next "008". Only rows
-                    // whose PpNo is still exactly the bare prefix match, so rows numbered by an
-                    // earlier failed save keep their numbers.
+                    table = SqlHelper.ExecuteDataTable(PMModules.DbConnectionString, CommandType.Text, "SELECT LTRIM(RTRIM(MAX(PpNo))) PpNo FROM ManuPlan WHERE PpNo LIKE @Prefix", new SqlParameter[] { new SqlParameter("@Prefix", this.SheetPrefix + "%") });
+                }
+                catch (SqlException exception)
+                {
+                    MessageBox.Show(this, exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return false;
+                }
+                this.SheetSn = table.Rows[0]["PpNo"] == DBNull.Value ? 1 : int.Parse(table.Rows[0]["PpNo"].ToString().Replace(this.SheetPrefix, "")) + 1;
+                foreach (DataRow row in this.dtManuPlan.Select(string.Format("PpNo LIKE '{0}%'", this.SheetPrefix), "", DataViewRowState.Added))
+                {
+                    // Rows not yet stored get the next serial, zero-padded to three digits: with
+                    // SheetSn 7, the first gets SheetPrefix + "007" and the next "008". Rows
+                    // numbered by an earlier failed save are numbered again.
                     row["PpNo"] = this.SheetPrefix + this.SheetSn.ToString().PadLeft(3, '0');
                     this.SheetSn++;
                 }

@@ -369,7 +369,7 @@ namespace ManuManage
 				// refilled for the new order.
 				gvManuPlan.CollapseAllDetails();
 
-				// The five tables are cleared before any query runs. If a query fails, the tables
+				// The six tables are cleared before any query runs. If a query fails, the tables
 				// after it stay empty rather than showing the previous order's rows. Tables filled
 				// before the failure keep the new order's rows.
 				dtManuSchedule.Clear();
@@ -377,6 +377,7 @@ namespace ManuManage
 				dtProductQc.Clear();
 				dtProductIn.Clear();
 				dtProductOut.Clear();
+				dtManuRoute.Clear();
 
 				try
 				{

@@ -1331,8 +1331,8 @@ namespace ManuManage
             // The silver copy is drawn first, one pixel further down and right, so the dark text
             // lands on top of it as a shadow.
             Graphics g = e.Graphics;
-            SolidBrush brush = new SolidBrush(Color.Silver);
-            g.DrawString(AppTitle, this.lblProductName.Font, brush, 2, 2);
+            using (SolidBrush brush = new SolidBrush(Color.Silver))
+                g.DrawString(AppTitle, this.lblProductName.Font, brush, 2, 2);
             g.DrawString(AppTitle, this.lblProductName.Font, Brushes.DarkSlateBlue, 1, 1);
         }
 

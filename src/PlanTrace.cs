@@ -109,10 +109,9 @@ namespace ManuManage
           // 统计加工周期
           if (dtManuSchedule.Rows.Count > 0)
           {
-            // The plan's overall cycle runs from the first row's BeginDate to the last row's
-            // EndDate in table order, counting both ends: 1st to 10th gives 10 days. An empty
-            // schedule leaves it at 0.
-            sumManuDays = (Convert.ToDateTime(dtManuSchedule.Rows[dtManuSchedule.Rows.Count - 1]["EndDate"]) - Convert.ToDateTime(dtManuSchedule.Rows[0]["BeginDate"])).Days + 1;
+            // The plan's overall cycle runs from the earliest BeginDate to the latest EndDate,
+            // counting both ends: 1st to 10th gives 10 days. An empty schedule leaves it at 0.
+            sumManuDays = (Convert.ToDateTime(dtManuSchedule.Compute("MAX(EndDate)", "")) - Convert.ToDateTime(dtManuSchedule.Compute("MIN(BeginDate)", ""))).Days + 1;
           }
           // The ManuDays footer is a Custom summary that returns sumManuDays, so it has to be
           // recalculated after sumManuDays changes or it keeps showing the previous plan's total.

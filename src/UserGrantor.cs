@@ -300,8 +300,8 @@ namespace ManuManage
             str = this.txtPassword.Text;
             // The password is not trimmed here, but SaveData trims it before encrypting. A
             // password of only spaces passes this check and is stored as the encryption of an
-            // empty string.
-            if (str.Length == 0)
+            // empty string. An edit may leave it empty to keep the stored one.
+            if (str.Length == 0 && this.isNewOperate)
             {
                 MessageBox.Show(this, "[密码]不能为空字符串", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -329,10 +329,10 @@ namespace ManuManage
             // 用户别名
             userAlias = this.txtUserAlias.Text.Trim();
             // 密码
-            pwd = crypto.Encrypto(this.txtPassword.Text.Trim());
+            pwd = this.txtPassword.Text.Length == 0 ? null : crypto.Encrypto(this.txtPassword.Text.Trim());
             parameters.Add(new SqlParameter("@VisitorName", visitorName));
             parameters.Add(new SqlParameter("@UserAlias", userAlias));
-            parameters.Add(new SqlParameter("@Pwd", pwd));
+            parameters.Add(new SqlParameter("@Pwd", (object)pwd ?? DBNull.Value));
             // 用户分组
             if (this.lueUserGroup.EditValue == null || Convert.ToInt32(this.lueUserGroup.EditValue) == -1)
                 groupId = "null";
@@ -380,7 +380,7 @@ namespace ManuManage
                     }
                     else
                     {
-                        sb.AppendLine(string.Format("UPDATE UserInfo SET UserName=@VisitorName,UserAlias=@UserAlias,Pwd=@Pwd,GroupId={0},OnlyModifySelf={1},Enabled={2} WHERE UId={3}",
+                        sb.AppendLine(string.Format("UPDATE UserInfo SET UserName=@VisitorName,UserAlias=@UserAlias,Pwd=ISNULL(@Pwd,Pwd),GroupId={0},OnlyModifySelf={1},Enabled={2} WHERE UId={3}",
                             groupId, onlyMS, enabled, id));
                     }
                     // Edits replace all permissions: the existing rows are deleted and the grid's
@@ -546,7 +546,8 @@ namespace ManuManage
                     dt = SqlHelper.ExecuteDataTable(PMModules.DbConnectionString, CommandType.Text, sb.ToString(), null);
                     this.txtUsername.Text = dt.Rows[0]["UserName"].ToString();
                     this.txtUserAlias.Text = dt.Rows[0]["UserAlias"].ToString();
-                    this.txtPassword.Text = crypto.Decrypto(dt.Rows[0]["Pwd"].ToString());
+                    // The stored password is not shown: an empty box on save keeps it.
+                    this.txtPassword.Text = "";
                     // A NULL GroupId maps to the -1 placeholder so the lookup shows an empty
                     // entry.
                     if (dt.Rows[0]["GroupId"] == System.DBNull.Value)
@@ -586,7 +587,8 @@ namespace ManuManage
                 || !hasAudit && e.Column.FieldName.Equals("AllowAudit")
                 || !hasPrint && e.Column.FieldName.Equals("AllowPrint"))
             {
-                e.Graphics.FillRectangle(new SolidBrush(grayColor), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(grayColor))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }

@@ -57,7 +57,8 @@ INSERT CoatingTask (DeviceCode,PlateNo,Side,SideNote,PpNo,StartDate,EndDate,Note
             using (CoatingDispatch form = Open())
             using (CoatingTaskEditor ed = Editor(form))
             {
-                Plate(ed, "CT-B1");
+                // Typed and added without leaving the box: the master label still comes from the plate.
+                Get<TextEdit>(ed, "txtPlateNo").Text = "CT-B1";
                 Call(ed, "btnAppend_Click");
                 Assert.Equal(4, Scheduler(form).Storage.Appointments.Items.Single(a => a.Subject == "CT-B1" && a.Location == "S1").LabelId);
                 Plate(ed, "CT-B1");

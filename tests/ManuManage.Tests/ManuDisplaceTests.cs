@@ -96,6 +96,7 @@ INSERT ManuDisplace_d (MdNo,IWcCode,PpNo,PlateNo,SendQty,IsComp) VALUES ('DP-X1'
                 Assert.Equal(row["NextSchId"], Assert.IsType<int>(row["SchId"]));
                 Tick(form, "gvManuDisplace", "DP-B4");
                 Assert.Equal("|False", row["IWcCode"] + "|" + row["IsComp"]);
+                Assert.Equal(DBNull.Value, row["SchId"]);
             }
         }
 

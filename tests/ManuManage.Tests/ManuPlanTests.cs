@@ -81,13 +81,16 @@ INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W
         }
 
         [Fact]
-        public void AFailedSaveLeavesTheDatabaseAndKeepsTheChanges()
+        public void AFailedSaveLeavesTheDatabaseAndKeepsTheChangesForTheNextSave()
         {
             ManuPlan form = Open("MP-W2");
+            GridView plans = Get<GridView>(form, "gvManuPlan");
             FocusPlan(form, "MP-P2");
-            Get<GridView>(form, "gvManuPlan").SetFocusedRowCellValue("Memo", "改");
+            plans.SetFocusedRowCellValue("Memo", "改");
             Click(form, "lbiAppend");
-            // Another user takes the number this window gives next.
+            object batch = plans.GetFocusedRowCellValue("BatchNum");
+            plans.SetFocusedRowCellValue("BatchNum", DBNull.Value);
+            // Another user takes the number this window would give next.
             string taken = Get<string>(form, "SheetPrefix") + Get<int>(form, "SheetSn").ToString("000");
             Exec(this.conn, "INSERT ManuPlan (PpNo,WsNo,BatchNum,PlanQty,MatQty,PcDate,PlanPqty,PlanBqty) VALUES (@p0,'MP-W3',9,1,1,GETDATE(),1,1)", taken);
 
@@ -95,7 +98,13 @@ INSERT ManuRoute (WsNo,SortId,WcCode,WsStrings,ManuHour,ManuCycle) VALUES ('MP-W
             Assert.Equal(DBNull.Value, Query(this.conn, "SELECT Memo FROM ManuPlan WHERE PpNo='MP-P2'").Rows[0][0]);
             Assert.Equal(2, Query(this.conn, "SELECT PpNo FROM ManuPlan WHERE WsNo='MP-W2'").Rows.Count);
             Assert.Equal(2, Get<DataTable>(form, "dtManuPlan").GetChanges().Rows.Count);
-            Assert.Equal("生产计划", Expect(() => form.Close()));
+            Assert.Equal(new[] { "数据已作更改且尚未保存，是否退出？" }, Messages(() => form.Close(), DialogResult.No));
+
+            plans.SetFocusedRowCellValue("BatchNum", batch);
+            Assert.Null(Expect(() => Click(form, "lbiSave")));
+            Assert.Equal(3, Query(this.conn, "SELECT PpNo FROM ManuPlan WHERE WsNo='MP-W2'").Rows.Count);
+            Assert.Equal("改", Query(this.conn, "SELECT Memo FROM ManuPlan WHERE PpNo='MP-P2'").Rows[0][0]);
+            form.Close();
         }
 
         [Fact]

@@ -83,7 +83,8 @@ namespace ManuManage.Tests
             using (UserGrantor form = Open())
             {
                 Select(form, uid.ToString());
-                Assert.Equal("pw", Get<TextEdit>(form, "txtPassword").Text);
+                // The password is not shown, and the edit keeps it.
+                Assert.Equal("", Get<TextEdit>(form, "txtPassword").Text);
                 Click(form, "lbiChange");
                 Tick(form, ModuleIdEnum.ManuPlan, "AllowBrowse");
                 Tick(form, ModuleIdEnum.ManuRoute, "AllowBrowse");
@@ -95,6 +96,7 @@ namespace ManuManage.Tests
             DataTable organs = Query(this.conn, "SELECT OrganCode FROM OrganPopedom WHERE VisitorClass=2 AND VisitorId=" + uid);
             Assert.Equal(new object[] { (int)ModuleIdEnum.ManuRoute }, mods.Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
             Assert.Equal(new object[] { "UG4" }, organs.Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+            Assert.Equal("", new UserCensor().Login("ug-edit", "pw"));
         }
 
         [Fact]
