@@ -540,7 +540,6 @@ namespace ManuManage
                 else
                 {
                     DataTable dt;
-                    CryptoSymmetricMethod crypto = new CryptoSymmetricMethod();
                     sb.Length = 0;
                     sb.Append(string.Format("SELECT * FROM UserInfo WHERE UID={0}", id));
                     dt = SqlHelper.ExecuteDataTable(PMModules.DbConnectionString, CommandType.Text, sb.ToString(), null);
