@@ -539,9 +539,7 @@ namespace ManuManage
 		{
 			// Items are matched by their designer Name, so renaming lbiFind or lbiExit silently
 			// stops its case from running.
-			string tmp = e.Item.Name;
-
-			switch(tmp)
+			switch(e.Item.Name)
 			{
 				case "lbiFind":
 					// Find reuses the "uncompleted" handler with made-up event arguments. Links[0]

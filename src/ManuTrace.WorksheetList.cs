@@ -87,7 +87,7 @@ namespace ManuManage
         //收藏加载
         private void bbiFavorite_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string wsNos = string.Empty; ;
+            string wsNos = string.Empty;
             string sqlWorksheet = string.Empty;
             List<SqlParameter> wsParams = new List<SqlParameter>();
             using (SheetFavorite sf = new SheetFavorite())
@@ -165,22 +165,22 @@ namespace ManuManage
                 if (csc.OrderBegin != null)
                 {
                     whereCondition += " AND OrderDate>=@OrderBegin";
-                    whereParams.Add(new SqlParameter("@OrderBegin", (object)csc.OrderBegin));
+                    whereParams.Add(new SqlParameter("@OrderBegin", csc.OrderBegin));
                 }
                 if (csc.OrderEnd != null)
                 {
                     whereCondition += " AND OrderDate<=@OrderEnd";
-                    whereParams.Add(new SqlParameter("@OrderEnd", (object)csc.OrderEnd));
+                    whereParams.Add(new SqlParameter("@OrderEnd", csc.OrderEnd));
                 }
                 if (csc.DeliveryBegin != null)
                 {
                     whereCondition += " AND DueDate>=@DeliveryBegin";
-                    whereParams.Add(new SqlParameter("@DeliveryBegin", (object)csc.DeliveryBegin));
+                    whereParams.Add(new SqlParameter("@DeliveryBegin", csc.DeliveryBegin));
                 }
                 if (csc.DeliveryEnd != null)
                 {
                     whereCondition += " AND DueDate<=@DeliveryEnd";
-                    whereParams.Add(new SqlParameter("@DeliveryEnd", (object)csc.DeliveryEnd));
+                    whereParams.Add(new SqlParameter("@DeliveryEnd", csc.DeliveryEnd));
                 }
                 // An empty client number adds no filter.
                 if (csc.ClientNo.Length > 0)
