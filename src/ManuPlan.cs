@@ -136,7 +136,7 @@ namespace ManuManage
 
         private void barManager1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            int num;
+            int status;
             switch (e.Item.Name)
             {
                 case "lbiAppend":
@@ -153,8 +153,8 @@ namespace ManuManage
                     }
                     // Status codes come from riicbStatus: 0 未排, 1 排产, 2 在产, 3 中止, 9 完成. Only
                     // status 0 rows may be removed.
-                    num = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
-                    if (num > 0)
+                    status = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
+                    if (status > 0)
                     {
                         MessageBox.Show(this, "非【未排】状态的计划单，不允许移除！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
@@ -171,14 +171,14 @@ namespace ManuManage
                     {
                         return;
                     }
-                    num = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
+                    status = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
                     // Stop is refused from 0 and 9 and does nothing when the row is already 3. The
                     // change is local until saved.
-                    if ((num == 0) || (num == 9))
+                    if ((status == 0) || (status == 9))
                     {
                         MessageBox.Show(this, "状态为【未排】、【完成】的计划单，不允许设置为【中止】状态！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
-                    else if ((num != 3) && (MessageBox.Show(this, "计划单设置为【中止】状态将不可恢复，是否继续？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
+                    else if ((status != 3) && (MessageBox.Show(this, "计划单设置为【中止】状态将不可恢复，是否继续？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
                     {
                         this.gvManuPlan.SetFocusedRowCellValue("Status", 3);
                     }
@@ -189,14 +189,14 @@ namespace ManuManage
                     {
                         return;
                     }
-                    num = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
+                    status = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
                     // Complete is refused from 0 and 3 and does nothing when the row is already 9.
                     // The change is local until saved.
-                    if ((num == 0) || (num == 3))
+                    if ((status == 0) || (status == 3))
                     {
                         MessageBox.Show(this, "状态为【未排】、【中止】的计划单，不允许设置为【完成】状态！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
-                    else if ((num != 9) && (MessageBox.Show(this, "计划单设置为【完成】状态将不可恢复，是否继续？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
+                    else if ((status != 9) && (MessageBox.Show(this, "计划单设置为【完成】状态将不可恢复，是否继续？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
                     {
                         this.gvManuPlan.SetFocusedRowCellValue("Status", 9);
                     }
@@ -256,10 +256,10 @@ namespace ManuManage
                     {
                         return;
                     }
-                    num = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
+                    status = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
                     // Status 2 with edit rights opens the adjust dialog. Every other case goes to
                     // the editor, whose mode depends on status and rights.
-                    if ((num == 2) && PMModules.Censor.License(ModuleIdEnum.ManuSchedule, ModulePopedomEnum.AllowEdit))
+                    if ((status == 2) && PMModules.Censor.License(ModuleIdEnum.ManuSchedule, ModulePopedomEnum.AllowEdit))
                     {
                         using (ScheduleAdjust adjust = new ScheduleAdjust())
                         {
@@ -296,7 +296,7 @@ namespace ManuManage
                         }
                         // Creating a schedule for a status 0 plan needs edit rights. Status 1 with
                         // edit rights opens in change mode; anything else is browse-only.
-                        if (num == 0)
+                        if (status == 0)
                         {
                             if (!PMModules.Censor.License(ModuleIdEnum.ManuSchedule, ModulePopedomEnum.AllowEdit))
                             {
@@ -305,7 +305,7 @@ namespace ManuManage
                             }
                             editor.FormMode = ScheduleEditor.ScheduleControlEnum.scNew;
                         }
-                        else if ((num == 1) && PMModules.Censor.License(ModuleIdEnum.ManuSchedule, ModulePopedomEnum.AllowEdit))
+                        else if ((status == 1) && PMModules.Censor.License(ModuleIdEnum.ManuSchedule, ModulePopedomEnum.AllowEdit))
                         {
                             editor.FormMode = ScheduleEditor.ScheduleControlEnum.scChange;
                         }
@@ -434,8 +434,7 @@ namespace ManuManage
         {
             if (this.gvWorksheet.FocusedRowHandle > -1)
             {
-                string focusedRowCellDisplayText = this.gvWorksheet.GetFocusedRowCellDisplayText("WsNo");
-                this.gvManuPlan.SetFocusedRowCellValue("WsNo", focusedRowCellDisplayText);
+                this.gvManuPlan.SetFocusedRowCellValue("WsNo", this.gvWorksheet.GetFocusedRowCellDisplayText("WsNo"));
                 // Stored as the bare prefix until SaveData replaces it with a numbered PpNo.
                 this.gvManuPlan.SetFocusedRowCellValue("PpNo", this.SheetPrefix);
                 this.gvManuPlan.SetFocusedRowCellValue("Status", 0);
@@ -489,8 +488,8 @@ namespace ManuManage
         private void gvManuPlan_ShowingEditor(object sender, CancelEventArgs e)
         {
             // Only status 0 rows can be edited; any other status makes the whole row read-only.
-            int num = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
-            if (num > 0)
+            int status = Convert.ToInt32(this.gvManuPlan.GetFocusedRowCellValue("Status"));
+            if (status > 0)
             {
                 e.Cancel = true;
             }
@@ -512,17 +511,17 @@ namespace ManuManage
             }
             else if (fieldName.Equals("PlanQty"))
             {
-                SpinEdit edit2 = (SpinEdit) this.gvManuPlan.ActiveEditor;
-                edit2.Properties.IsFloatValue = true;
-                edit2.Properties.MinValue = 1M;
-                edit2.Properties.MaxValue = 9999M;
+                SpinEdit activeEditor = (SpinEdit) this.gvManuPlan.ActiveEditor;
+                activeEditor.Properties.IsFloatValue = true;
+                activeEditor.Properties.MinValue = 1M;
+                activeEditor.Properties.MaxValue = 9999M;
             }
             else if (fieldName.Equals("MatQty"))
             {
-                SpinEdit edit3 = (SpinEdit) this.gvManuPlan.ActiveEditor;
-                edit3.Properties.IsFloatValue = false;
-                edit3.Properties.MinValue = 0M;
-                edit3.Properties.MaxValue = 999M;
+                SpinEdit activeEditor = (SpinEdit) this.gvManuPlan.ActiveEditor;
+                activeEditor.Properties.IsFloatValue = false;
+                activeEditor.Properties.MinValue = 0M;
+                activeEditor.Properties.MaxValue = 999M;
             }
         }
 
@@ -1392,28 +1391,28 @@ namespace ManuManage
                 List<MultiSqlParameters> list = new List<MultiSqlParameters>();
                 SqlParameter[] parameterValues = null;
                 string sql = string.Empty;
-                string[] strArray = new string[] { "INSERT ManuPlan (WsNo,PpNo,BatchNum,Status,PlanQty,PcDate,StuffSource,MatQty,PlanPqty,PlanBqty,Memo,Operator) VALUES (@WsNo,@PpNo,@BatchNum,@Status,@PlanQty,@PcDate,@StuffSource,@MatQty,@PlanPqty,@PlanBqty,@Memo,@Operator)", "UPDATE ManuPlan SET PpNo=@PpNo,BatchNum=@BatchNum,Status=@Status,PlanQty=@PlanQty,PcDate=@PcDate,StuffSource=@StuffSource,MatQty=@MatQty,PlanPqty=@PlanPqty,PlanBqty=@PlanBqty,Memo=@Memo WHERE PpNo=@PrePpNo", "DELETE ManuPlan WHERE PpNo=@PrePpNo" };
-                foreach (DataRow row2 in changes.Rows)
+                string[] commandTexts = new string[] { "INSERT ManuPlan (WsNo,PpNo,BatchNum,Status,PlanQty,PcDate,StuffSource,MatQty,PlanPqty,PlanBqty,Memo,Operator) VALUES (@WsNo,@PpNo,@BatchNum,@Status,@PlanQty,@PcDate,@StuffSource,@MatQty,@PlanPqty,@PlanBqty,@Memo,@Operator)", "UPDATE ManuPlan SET PpNo=@PpNo,BatchNum=@BatchNum,Status=@Status,PlanQty=@PlanQty,PcDate=@PcDate,StuffSource=@StuffSource,MatQty=@MatQty,PlanPqty=@PlanPqty,PlanBqty=@PlanBqty,Memo=@Memo WHERE PpNo=@PrePpNo", "DELETE ManuPlan WHERE PpNo=@PrePpNo" };
+                foreach (DataRow changedRow in changes.Rows)
                 {
-                    switch (row2.RowState)
+                    switch (changedRow.RowState)
                     {
                         case DataRowState.Added:
-                            sql = strArray[0];
-                            parameterValues = new SqlParameter[] { new SqlParameter("@WsNo", row2["WsNo"]), new SqlParameter("@PpNo", row2["PpNo"]), new SqlParameter("@BatchNum", row2["BatchNum"]), new SqlParameter("@Status", row2["Status"]), new SqlParameter("@PlanQty", row2["PlanQty"]), new SqlParameter("@PcDate", row2["PcDate"]), new SqlParameter("@StuffSource", row2["StuffSource"]), new SqlParameter("@MatQty", row2["MatQty"]), new SqlParameter("@PlanPqty", row2["PlanPqty"]), new SqlParameter("@PlanBqty", row2["PlanBqty"]), new SqlParameter("@Memo", row2["Memo"]), new SqlParameter("@Operator", row2["Operator"]) };
+                            sql = commandTexts[0];
+                            parameterValues = new SqlParameter[] { new SqlParameter("@WsNo", changedRow["WsNo"]), new SqlParameter("@PpNo", changedRow["PpNo"]), new SqlParameter("@BatchNum", changedRow["BatchNum"]), new SqlParameter("@Status", changedRow["Status"]), new SqlParameter("@PlanQty", changedRow["PlanQty"]), new SqlParameter("@PcDate", changedRow["PcDate"]), new SqlParameter("@StuffSource", changedRow["StuffSource"]), new SqlParameter("@MatQty", changedRow["MatQty"]), new SqlParameter("@PlanPqty", changedRow["PlanPqty"]), new SqlParameter("@PlanBqty", changedRow["PlanBqty"]), new SqlParameter("@Memo", changedRow["Memo"]), new SqlParameter("@Operator", changedRow["Operator"]) };
                             break;
 
                         case DataRowState.Modified:
-                            sql = strArray[1];
+                            sql = commandTexts[1];
                             // PpNo may have just been renumbered, so the row is located by its
                             // original PpNo. Operator is written only on insert, never on update.
-                            parameterValues = new SqlParameter[] { new SqlParameter("@PrePpNo", row2["PpNo", DataRowVersion.Original]), new SqlParameter("@PpNo", row2["PpNo"]), new SqlParameter("@BatchNum", row2["BatchNum"]), new SqlParameter("@Status", row2["Status"]), new SqlParameter("@PlanQty", row2["PlanQty"]), new SqlParameter("@PcDate", row2["PcDate"]), new SqlParameter("@StuffSource", row2["StuffSource"]), new SqlParameter("@MatQty", row2["MatQty"]), new SqlParameter("@PlanPqty", row2["PlanPqty"]), new SqlParameter("@PlanBqty", row2["PlanBqty"]), new SqlParameter("@Memo", row2["Memo"]) };
+                            parameterValues = new SqlParameter[] { new SqlParameter("@PrePpNo", changedRow["PpNo", DataRowVersion.Original]), new SqlParameter("@PpNo", changedRow["PpNo"]), new SqlParameter("@BatchNum", changedRow["BatchNum"]), new SqlParameter("@Status", changedRow["Status"]), new SqlParameter("@PlanQty", changedRow["PlanQty"]), new SqlParameter("@PcDate", changedRow["PcDate"]), new SqlParameter("@StuffSource", changedRow["StuffSource"]), new SqlParameter("@MatQty", changedRow["MatQty"]), new SqlParameter("@PlanPqty", changedRow["PlanPqty"]), new SqlParameter("@PlanBqty", changedRow["PlanBqty"]), new SqlParameter("@Memo", changedRow["Memo"]) };
                             break;
 
                         case DataRowState.Deleted:
-                            sql = strArray[2];
+                            sql = commandTexts[2];
                             // A deleted row's current values cannot be read, so its key comes from
                             // the original version.
-                            parameterValues = new SqlParameter[] { new SqlParameter("@PrePpNo", row2["PpNo", DataRowVersion.Original]) };
+                            parameterValues = new SqlParameter[] { new SqlParameter("@PrePpNo", changedRow["PpNo", DataRowVersion.Original]) };
                             break;
                     }
                     list.Add(new MultiSqlParameters(sql, parameterValues));
@@ -1438,10 +1437,10 @@ namespace ManuManage
         private void SetWorksheetEdited(string wsNo)
         {
             // Marks the worksheet whose plans changed; an unknown WsNo is ignored.
-            DataRow[] rowArray = this.dtWorksheet.Select(string.Format("WsNo='{0}'", PMModules.ReplaceSquot(wsNo)), "");
-            if (rowArray.Length > 0)
+            DataRow[] rows = this.dtWorksheet.Select(string.Format("WsNo='{0}'", PMModules.ReplaceSquot(wsNo)), "");
+            if (rows.Length > 0)
             {
-                rowArray[0]["HasEdited"] = true;
+                rows[0]["HasEdited"] = true;
             }
         }
 

@@ -328,12 +328,12 @@ namespace ManuManage
         /// </summary>
         public static void TextTrimFormatter(TextEdit txtEdit)
         {
-            ((RepositoryItem)txtEdit.Properties).DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
-            ((RepositoryItem)txtEdit.Properties).DisplayFormat.FormatString = "TrimSpace";
-            ((RepositoryItem)txtEdit.Properties).DisplayFormat.Format = new TextToTrimFormatter();
-            ((RepositoryItem)txtEdit.Properties).EditFormat.FormatType = DevExpress.Utils.FormatType.Custom;
-            ((RepositoryItem)txtEdit.Properties).EditFormat.FormatString = "TrimSpace";
-            ((RepositoryItem)txtEdit.Properties).EditFormat.Format = new TextToTrimFormatter();
+            txtEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            txtEdit.Properties.DisplayFormat.FormatString = "TrimSpace";
+            txtEdit.Properties.DisplayFormat.Format = new TextToTrimFormatter();
+            txtEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            txtEdit.Properties.EditFormat.FormatString = "TrimSpace";
+            txtEdit.Properties.EditFormat.Format = new TextToTrimFormatter();
         }
 
         /// <summary>
@@ -369,22 +369,22 @@ namespace ManuManage
         /// </summary>
         public static string FieldValueToStrings(System.Data.DataTable table, string fieldName, bool containDeleted = false)
         {
-            string strTemp = "";
+            string line = "";
             StringBuilder sb = new StringBuilder();
             foreach (System.Data.DataRow row in table.Rows)
             {
                 if (row.RowState == System.Data.DataRowState.Deleted)
                 {
-                    if (containDeleted) strTemp = row[fieldName, System.Data.DataRowVersion.Original] + Environment.NewLine;
+                    if (containDeleted) line = row[fieldName, System.Data.DataRowVersion.Original] + Environment.NewLine;
                     else continue;
                 }
-                else strTemp = row[fieldName] + Environment.NewLine;
+                else line = row[fieldName] + Environment.NewLine;
 
                 // Prefixing a newline makes the match cover whole lines only. For example, with
                 // "12" already listed, "2" is still added.
-                if ((Environment.NewLine + sb.ToString()).IndexOf(Environment.NewLine + strTemp) == -1)
+                if ((Environment.NewLine + sb.ToString()).IndexOf(Environment.NewLine + line) == -1)
                 {
-                    sb.Append(strTemp);
+                    sb.Append(line);
                 }
             }
             return sb.ToString();
