@@ -67,7 +67,7 @@ namespace ManuManage
 
         private Image bgImage;
 
-        private MdiClient mcForm;
+        private MdiClient mdiClient;
 
         private const string FORM_NAV_FLAG = "NavigatorForm";
 
@@ -126,31 +126,31 @@ namespace ManuManage
             this.pnlLine.GetType().GetMethod("SetStyle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.pnlLine,
                 new Object[] { ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true });
 
-            // The MdiClient exists because IsMdiContainer is true. If it were not found, mcForm
+            // The MdiClient exists because IsMdiContainer is true. If it were not found, mdiClient
             // would stay null and the handle calls below would throw.
             foreach (Control ctrl in this.Controls)
             {
                 if (ctrl is MdiClient)
                 {
-                    mcForm = (ctrl as MdiClient);
+                    mdiClient = (ctrl as MdiClient);
                     break;
                 }
             }
 
             this.AutoScroll = false;
-            Int32 style = GetWindowLong(mcForm.Handle, GWL_EXSTYLE);
+            Int32 style = GetWindowLong(mdiClient.Handle, GWL_EXSTYLE);
             // The XOR flips WS_EX_CLIENTEDGE, so it removes the sunken 3D edge only while that bit
             // is set on the MDI client. Running this step twice would put the edge back.
             style ^= WS_EX_CLIENTEDGE;
-            SetWindowLong(mcForm.Handle, GWL_EXSTYLE, style);
+            SetWindowLong(mdiClient.Handle, GWL_EXSTYLE, style);
             // Double buffering and ResizeRedraw stop the custom background from flickering or
             // leaving stale strips when the client area resizes.
-            mcForm.GetType().GetMethod("SetStyle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(mcForm,
+            mdiClient.GetType().GetMethod("SetStyle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(mdiClient,
                 new Object[] { ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true });
-            mcForm.BackColor = Color.FromArgb(0xEB, 0xEC, 0xEF);
-            mcForm.Paint += MDIClient_Paint;
-            mcForm.ControlAdded += MDIClient_ControlAdded;
-            mcForm.ControlRemoved += MDIClient_ControlRemoved;
+            mdiClient.BackColor = Color.FromArgb(0xEB, 0xEC, 0xEF);
+            mdiClient.Paint += MDIClient_Paint;
+            mdiClient.ControlAdded += MDIClient_ControlAdded;
+            mdiClient.ControlRemoved += MDIClient_ControlRemoved;
 
             // The layout file path is relative, so it resolves against the process's current
             // directory. A missing file gets an empty table with the schema written out, so later
@@ -218,7 +218,6 @@ namespace ManuManage
 
         private void pnlLine_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Graphics g = e.Graphics;
         }
 
         /// <summary>
@@ -231,11 +230,11 @@ namespace ManuManage
         private void MDIClient_Paint(object sender, PaintEventArgs e)
         {
             int clearance = 0;
-            int width = mcForm.ClientSize.Width - clearance * 2 - bgImage.Width;
-            int height = mcForm.ClientSize.Height - clearance * 2 - bgImage.Height;
+            int width = mdiClient.ClientSize.Width - clearance * 2 - bgImage.Width;
+            int height = mdiClient.ClientSize.Height - clearance * 2 - bgImage.Height;
 
             Graphics g = e.Graphics;
-            g.DrawImage(bgImage, new Rectangle(clearance, clearance, mcForm.ClientSize.Width - clearance * 2, height), new Rectangle(0, 0, bgImage.Width, 35), GraphicsUnit.Pixel);
+            g.DrawImage(bgImage, new Rectangle(clearance, clearance, mdiClient.ClientSize.Width - clearance * 2, height), new Rectangle(0, 0, bgImage.Width, 35), GraphicsUnit.Pixel);
             g.DrawImage(bgImage, clearance, height);
             g.DrawImage(bgImage, new Rectangle(bgImage.Width + clearance, height, width, bgImage.Height), new Rectangle(bgImage.Width - 50, 0, 50, bgImage.Height), GraphicsUnit.Pixel);
         }

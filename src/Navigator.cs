@@ -1254,17 +1254,17 @@ namespace ManuManage
 
             // Several tiles are built with no glyph, so they borrow images from other tiles here.
             // This must run after InitializeComponent has loaded the source images.
-            Image imageTarget = this.btnCapacityCategory.Properties.Buttons[0].Image;
+            Image borrowedImage = this.btnCapacityCategory.Properties.Buttons[0].Image;
             
             this.btnManuTrace.Properties.Buttons[0].Image = this.btnPlanTrace.Properties.Buttons[0].Image;
             this.btnWarehouse.Properties.Buttons[0].Image = this.btnWorkCentre1.Properties.Buttons[0].Image;
 
-            this.btnRatedCapacity.Properties.Buttons[0].Image = imageTarget;
-            this.btnIndividualCapacity.Properties.Buttons[0].Image = imageTarget;
-            this.btnTechnics.Properties.Buttons[0].Image = imageTarget;
-            this.btnWorkstage.Properties.Buttons[0].Image = imageTarget;
-            this.btnWhIOClass.Properties.Buttons[0].Image = imageTarget;
-            this.btnAffairClass.Properties.Buttons[0].Image = imageTarget;
+            this.btnRatedCapacity.Properties.Buttons[0].Image = borrowedImage;
+            this.btnIndividualCapacity.Properties.Buttons[0].Image = borrowedImage;
+            this.btnTechnics.Properties.Buttons[0].Image = borrowedImage;
+            this.btnWorkstage.Properties.Buttons[0].Image = borrowedImage;
+            this.btnWhIOClass.Properties.Buttons[0].Image = borrowedImage;
+            this.btnAffairClass.Properties.Buttons[0].Image = borrowedImage;
         }
 
         private void Navigator_FormClosing(object sender, FormClosingEventArgs e)
@@ -1346,11 +1346,9 @@ namespace ManuManage
         /// </summary>
         private void barManager1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {            
-            string barName = e.Item.Name;
-
             // Only the two menu items are matched; any other bar item is ignored. Send reports the
             // same module as the transfer tile's Tag, while receive reports its own module.
-            switch (barName)
+            switch (e.Item.Name)
             {
                 case "bbiManuSend":
                     if (_itemClick != null)                       
