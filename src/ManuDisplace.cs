@@ -1061,7 +1061,7 @@ namespace ManuManage
             return dataIsValid;
         }
 
-        private bool ValidateEditors2()
+        private bool ValidateRelinquishEditors()
         {
             bool dataIsValid = false;
             DataTable dt = new DataTable();
@@ -1140,7 +1140,7 @@ namespace ManuManage
 
         private bool PlateBack()
         {
-            if (ValidateEditors2())
+            if (ValidateRelinquishEditors())
             {
                 StringBuilder sb = new StringBuilder();
                 DataRow[] rows = this.dtManuRelinquish.Select("IsSel=True");

@@ -262,10 +262,10 @@ namespace ManuManage
       string ppNo = gvManuPlan.GetRowCellValue(gvManuPlan.FocusedRowHandle, "PpNo").ToString().Trim();
       // Favourite class 2 marks plan sheets. It must match the class used in the removal, the
       // IsFav subqueries and the favourites dialog.
-      string sbSql = string.Format("INSERT SheetFavorite (UID,SfClass,SfNo) VALUES ({0},{1},@SfNo)", PMModules.Censor.UserId, 2);
+      string sql = string.Format("INSERT SheetFavorite (UID,SfClass,SfNo) VALUES ({0},{1},@SfNo)", PMModules.Censor.UserId, 2);
       try
       {
-        SqlHelper.ExecuteNonQuery(PMModules.DbConnectionString, CommandType.Text, sbSql, new SqlParameter[] { new SqlParameter("@SfNo", ppNo) });
+        SqlHelper.ExecuteNonQuery(PMModules.DbConnectionString, CommandType.Text, sql, new SqlParameter[] { new SqlParameter("@SfNo", ppNo) });
         // The row is updated in place rather than reloaded, so the list and the focus stay where
         // they are.
         gvManuPlan.SetRowCellValue(gvManuPlan.FocusedRowHandle, "IsFav", true);
@@ -281,10 +281,10 @@ namespace ManuManage
     private void bbiRemoveFavitor_ItemClick(object sender, ItemClickEventArgs e)
     {
       string ppNo = gvManuPlan.GetRowCellValue(gvManuPlan.FocusedRowHandle, "PpNo").ToString().Trim();
-      string sbSql = string.Format("DELETE SheetFavorite WHERE SfClass=2 AND UID={0} AND SfNo=@SfNo", PMModules.Censor.UserId);
+      string sql = string.Format("DELETE SheetFavorite WHERE SfClass=2 AND UID={0} AND SfNo=@SfNo", PMModules.Censor.UserId);
       try
       {
-        SqlHelper.ExecuteNonQuery(PMModules.DbConnectionString, CommandType.Text, sbSql, new SqlParameter[] { new SqlParameter("@SfNo", ppNo) });
+        SqlHelper.ExecuteNonQuery(PMModules.DbConnectionString, CommandType.Text, sql, new SqlParameter[] { new SqlParameter("@SfNo", ppNo) });
         gvManuPlan.SetRowCellValue(gvManuPlan.FocusedRowHandle, "IsFav", false);
         gvManuPlan.RefreshRow(gvManuPlan.FocusedRowHandle);
       }
@@ -301,12 +301,12 @@ namespace ManuManage
       gvManuPlan.Columns["IsDelay"].Visible = true;
 
       // 实时加载计划
-      string sbSql = string.Format("SELECT mp.PpNo,mp.BatchNum,mp.WsNo,(SELECT ClientNo FROM ClientOrder WHERE OrderNo=ws.OrderNo) ClientNo,ws.Duedate,RTRIM(ws.ProductNo) ProductNo,RTRIM(ws.ProductName) ProductName,ws.IsReport,ws.Theta,ws.Phi,ws.Width,ws.Height,ws.Length,ws.OtherAngle,ws.OtherSize, mp.Status,mp.PlanQty,mp.MatQty,mp.PlanPqty,mp.PlanBqty,mp.PcDate,mp.Memo,(SELECT UserAlias FROM UserInfo WHERE UID=mp.Operator) Operator, CASE WHEN EXISTS(SELECT SfNo FROM SheetFavorite WHERE SfClass=2 AND UID={0} AND SfNo=mp.PpNo) THEN 1 ELSE 0 END IsFav,CASE WHEN GETDATE()>mp.PcDate THEN 1 ELSE 0 END IsDelay FROM ManuPlan mp,Worksheet ws WHERE mp.WsNo=ws.WsNo AND (mp.Status=1 OR mp.Status=2) ORDER BY mp.Status, mp.PcDate", PMModules.Censor.UserId);
+      string sql = string.Format("SELECT mp.PpNo,mp.BatchNum,mp.WsNo,(SELECT ClientNo FROM ClientOrder WHERE OrderNo=ws.OrderNo) ClientNo,ws.Duedate,RTRIM(ws.ProductNo) ProductNo,RTRIM(ws.ProductName) ProductName,ws.IsReport,ws.Theta,ws.Phi,ws.Width,ws.Height,ws.Length,ws.OtherAngle,ws.OtherSize, mp.Status,mp.PlanQty,mp.MatQty,mp.PlanPqty,mp.PlanBqty,mp.PcDate,mp.Memo,(SELECT UserAlias FROM UserInfo WHERE UID=mp.Operator) Operator, CASE WHEN EXISTS(SELECT SfNo FROM SheetFavorite WHERE SfClass=2 AND UID={0} AND SfNo=mp.PpNo) THEN 1 ELSE 0 END IsFav,CASE WHEN GETDATE()>mp.PcDate THEN 1 ELSE 0 END IsDelay FROM ManuPlan mp,Worksheet ws WHERE mp.WsNo=ws.WsNo AND (mp.Status=1 OR mp.Status=2) ORDER BY mp.Status, mp.PcDate", PMModules.Censor.UserId);
       try
       {
         this.Cursor = Cursors.WaitCursor;
         gvManuPlan.BeginUpdate();
-        SqlHelper.ExecuteFillDataTable(PMModules.DbConnectionString, ref dtManuPlan, CommandType.Text, sbSql.ToString(), null);
+        SqlHelper.ExecuteFillDataTable(PMModules.DbConnectionString, ref dtManuPlan, CommandType.Text, sql, null);
       }
       catch (SqlException ex)
       {
@@ -323,8 +323,8 @@ namespace ManuManage
     // 收藏夹计划单
     private void bbiFavorite_ItemClick(object sender, ItemClickEventArgs e)
     {
-      string strSelect = "";
-      string strNo = "";
+      string ppNos = "";
+      string sqlPlan = "";
       List<SqlParameter> favParams = new List<SqlParameter>();
       using (SheetFavorite favitor = new SheetFavorite())
       {
@@ -340,30 +340,30 @@ namespace ManuManage
           {
             // One parameter per selected sheet: three sheets give "@SfNo0,@SfNo1,@SfNo2".
             string paramName = "@SfNo" + favParams.Count;
-            strSelect += "," + paramName;
+            ppNos += "," + paramName;
             favParams.Add(new SqlParameter(paramName, sheet));
           }
 
-          if (strSelect.Length > 0)
+          if (ppNos.Length > 0)
           {
             // Drops the leading comma left by the loop.
-            strSelect = strSelect.Substring(1);
+            ppNos = ppNos.Substring(1);
 
             // 加载收藏工作单
-            strNo = string.Format("SELECT mp.PpNo,mp.BatchNum,mp.WsNo,(SELECT ClientNo FROM ClientOrder WHERE OrderNo=ws.OrderNo) ClientNo,ws.Duedate,RTRIM(ws.ProductNo) ProductNo,RTRIM(ws.ProductName) ProductName,ws.IsReport,ws.Theta,ws.Phi,ws.Width,ws.Height,ws.Length,ws.OtherAngle,ws.OtherSize, mp.Status,mp.PlanQty,mp.MatQty,mp.PlanPqty,mp.PlanBqty,mp.PcDate,mp.Memo,(SELECT UserAlias FROM UserInfo WHERE UID=mp.Operator) Operator, CASE WHEN EXISTS(SELECT SfNo FROM SheetFavorite WHERE SfClass=2 AND UID={0} AND SfNo=mp.PpNo) THEN 1 ELSE 0 END IsFav,CASE WHEN GETDATE()>mp.PcDate THEN 1 ELSE 0 END IsDelay FROM ManuPlan mp,Worksheet ws WHERE mp.WsNo=ws.WsNo AND (mp.Status=1 OR mp.Status=2) AND mp.PpNo IN ({1}) ORDER BY mp.Status, mp.PcDate", PMModules.Censor.UserId, strSelect);
+            sqlPlan = string.Format("SELECT mp.PpNo,mp.BatchNum,mp.WsNo,(SELECT ClientNo FROM ClientOrder WHERE OrderNo=ws.OrderNo) ClientNo,ws.Duedate,RTRIM(ws.ProductNo) ProductNo,RTRIM(ws.ProductName) ProductName,ws.IsReport,ws.Theta,ws.Phi,ws.Width,ws.Height,ws.Length,ws.OtherAngle,ws.OtherSize, mp.Status,mp.PlanQty,mp.MatQty,mp.PlanPqty,mp.PlanBqty,mp.PcDate,mp.Memo,(SELECT UserAlias FROM UserInfo WHERE UID=mp.Operator) Operator, CASE WHEN EXISTS(SELECT SfNo FROM SheetFavorite WHERE SfClass=2 AND UID={0} AND SfNo=mp.PpNo) THEN 1 ELSE 0 END IsFav,CASE WHEN GETDATE()>mp.PcDate THEN 1 ELSE 0 END IsDelay FROM ManuPlan mp,Worksheet ws WHERE mp.WsNo=ws.WsNo AND (mp.Status=1 OR mp.Status=2) AND mp.PpNo IN ({1}) ORDER BY mp.Status, mp.PcDate", PMModules.Censor.UserId, ppNos);
           }
         }
       }
 
-      // strNo stays empty when the dialog is cancelled or nothing is selected, and then the
+      // sqlPlan stays empty when the dialog is cancelled or nothing is selected, and then the
       // current list is left as it is.
-      if (strNo.Length > 0)
+      if (sqlPlan.Length > 0)
       {
         try
         {
           this.Cursor = Cursors.WaitCursor;
           gvManuPlan.BeginUpdate();
-          SqlHelper.ExecuteFillDataTable(PMModules.DbConnectionString, ref dtManuPlan, CommandType.Text, strNo, favParams.ToArray());
+          SqlHelper.ExecuteFillDataTable(PMModules.DbConnectionString, ref dtManuPlan, CommandType.Text, sqlPlan, favParams.ToArray());
         }
         catch (SqlException ex)
         {

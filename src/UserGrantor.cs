@@ -46,14 +46,14 @@ namespace ManuManage
             // 设置选中行背景色
             tvwUsers.Appearance.HideSelectionRow.BackColor = Color.FromArgb(226, 234, 253);
             // 设置“只读”文本框背景色
-            DevExpress.Skins.Skin s = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
-            Color cd = s.Colors[DevExpress.Skins.CommonColors.DisabledControl];
-            this.txtUsername.Properties.AppearanceReadOnly.BackColor = cd;
-            this.txtUserAlias.Properties.AppearanceReadOnly.BackColor = cd;
-            this.txtPassword.Properties.AppearanceReadOnly.BackColor = cd;
-            this.lueUserGroup.Properties.AppearanceReadOnly.BackColor = cd;
-            this.chkOnlyModifySelf.Properties.AppearanceReadOnly.BackColor = cd;
-            this.chkEnabled.Properties.AppearanceReadOnly.BackColor = cd;
+            DevExpress.Skins.Skin skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            Color disabledColor = skin.Colors[DevExpress.Skins.CommonColors.DisabledControl];
+            this.txtUsername.Properties.AppearanceReadOnly.BackColor = disabledColor;
+            this.txtUserAlias.Properties.AppearanceReadOnly.BackColor = disabledColor;
+            this.txtPassword.Properties.AppearanceReadOnly.BackColor = disabledColor;
+            this.lueUserGroup.Properties.AppearanceReadOnly.BackColor = disabledColor;
+            this.chkOnlyModifySelf.Properties.AppearanceReadOnly.BackColor = disabledColor;
+            this.chkEnabled.Properties.AppearanceReadOnly.BackColor = disabledColor;
 
             // 初始化机构权限控件的专用菜单事件句柄
             this.cltWarehouse.MouseDown += new MouseEventHandler(cltWorkCentre_MouseDown);
@@ -408,7 +408,7 @@ namespace ManuManage
                     item = oneItem as DevExpress.XtraEditors.Controls.CheckedListBoxItem;
                     string organParam = "@OrganCode" + organIndex++;
                     sb.AppendLine(string.Format(";INSERT OrganPopedom (VisitorId,VisitorClass,OrganClass,OrganCode) VALUES ({0},{1},{2},{3})",
-                        id, visitorClass, 2, organParam));
+                        id, visitorClass, (int)OrganCategoryEnum.Workcentre, organParam));
                     parameters.Add(new SqlParameter(organParam, item.Value.ToString()));
                 }
                 // 保存仓库
@@ -417,7 +417,7 @@ namespace ManuManage
                     item = oneItem as DevExpress.XtraEditors.Controls.CheckedListBoxItem;
                     string organParam = "@OrganCode" + organIndex++;
                     sb.AppendLine(string.Format(";INSERT OrganPopedom (VisitorId,VisitorClass,OrganClass,OrganCode) VALUES ({0},{1},{2},{3})",
-                        id, visitorClass, 3, organParam));
+                        id, visitorClass, (int)OrganCategoryEnum.Warehouse, organParam));
                     parameters.Add(new SqlParameter(organParam, item.Value.ToString()));
                 }
 
