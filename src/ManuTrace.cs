@@ -516,8 +516,8 @@ namespace ManuManage
 		{
 			GridView view = (GridView)sender;
 
-			bool flag = Convert.ToBoolean( view.GetRowCellValue(e.RowHandle,"IsQc") );
-			if( flag )
+			bool isQc = Convert.ToBoolean( view.GetRowCellValue(e.RowHandle,"IsQc") );
+			if( isQc )
 			{
 				e.Appearance.BackColor = PMModules.COR_WC_QC;
 			}
@@ -527,9 +527,9 @@ namespace ManuManage
 		{
 			GridView view = (GridView)sender;
 
-			bool flag = Convert.ToBoolean( view.GetRowCellValue(e.RowHandle,"IsQc") );
+			bool isQc = Convert.ToBoolean( view.GetRowCellValue(e.RowHandle,"IsQc") );
 
-			if( flag )
+			if( isQc )
 			{
 				e.Appearance.BackColor = PMModules.COR_WC_QC;
 			}

@@ -8,7 +8,7 @@ using static ManuManage.Tests.TestUtil;
 
 namespace ManuManage.Tests
 {
-    // The navigator's tiles and popup, and the texts PMModules installs, through the first commit's own code.
+    // The navigator's tiles and popup, and the texts PMModules installs, through the program's own code.
     [Collection("SqlServer")]
     public class NavigatorTests
     {
