@@ -9,9 +9,13 @@ namespace DevExpress.XtraEditors
 {
     public class DateEdit : ButtonEdit
     {
+        /// <summary>Mono keeps a drop-down closed by a click inside it as its keyboard capture until the next click, so a closed calendar is released at the next open, or with this editor.</summary>
+        private ToolStripDropDown closedCalendar;
+
         public DateEdit()
         {
             this.Box.Leave += delegate { this.ParseText(); };
+            this.Disposed += delegate { if (this.closedCalendar != null) this.closedCalendar.Dispose(); };
         }
 
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
@@ -48,6 +52,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowCalendar()
         {
+            if (this.closedCalendar != null) this.closedCalendar.Dispose();
             Localizer l = Localizer.Active;
             MonthCalendar calendar = new MonthCalendar();
             calendar.MaxSelectionCount = 1;
@@ -73,7 +78,7 @@ namespace DevExpress.XtraEditors
             calendar.DateSelected += delegate(object s, DateRangeEventArgs e) { drop.Close(); this.EditValue = e.Start; };
             today.Click += delegate { drop.Close(); this.EditValue = DateTime.Today; };
             clear.Click += delegate { drop.Close(); this.EditValue = null; };
-            drop.Closed += delegate { drop.Dispose(); };
+            drop.Closed += delegate { this.closedCalendar = drop; };
             drop.Show(this, new Point(0, this.Height));
         }
     }
